@@ -8,7 +8,7 @@ using System.Security.Cryptography;
 using System.Text;
 
 
-using VVet = VetConf;
+using VVet = VetGUI.VetConf;
 
 namespace VetGUI
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using VVet=VetConf;
+using VVet=VetGUI.VetConf;
 
 
 namespace VetGUI

@@ -5,9 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 
 
-using VetUI;
-using VetDriverIF;
-using VetConf;
 
 namespace VetGUI
 {

@@ -448,8 +448,8 @@ namespace VetGUI
 			msgText = NetVetMessage.GetMessageText("IDS_HEADING_REPORTING_OPTIONS");
 			AddLBString(msgText);
             
-			// Any report type other than rt_Full is described as reporting infected files only.
-			if (vo.Report.ReportType == VetConf.typeReportType.rt_Full)
+			// Any report type other than VET_Report_All is described as reporting infected files only.
+			if (vo.Report.ReportType == VetConf.typeVOpt_ReportKind.VET_Report_All)
                 msgText = NetVetMessage.GetMessageText("IDS_REPORT_ALL");
 			else
                 msgText = NetVetMessage.GetMessageText("IDS_REPORT_INFECTED");
