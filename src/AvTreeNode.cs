@@ -62,15 +62,14 @@ namespace VetGUI
 		public void BuildFullPath(StringBuilder buf) {
 			// Cast Parent as a AvTreeNode
 			AvTreeNode treeNode = Parent as AvTreeNode;
-			// The root text must be at least two characters, so a drive text such as "C:" becomes
-			// "C:\".
+			// A drive text such as "C:" becomes "C:\"; a one-character root such as "/" becomes "/".
 			if (treeNode == null) {
 				// I have no parent - I must be the root
-				buf.Insert(0, Text.Substring(0,2) + '\\');
+				buf.Insert(0, (Text.Length < 2 ? "" : Text.Substring(0,2)) + System.IO.Path.DirectorySeparatorChar);
 				return;
 			}
 			// I have a parent - insert my name, than call parent's function
-			buf.Insert(0, Text + "\\");
+			buf.Insert(0, Text + System.IO.Path.DirectorySeparatorChar);
 			// Names are inserted at the front, so the root is added last and ends up leftmost:
 			// "C:\" + "Dir\" + "Sub\".
 			treeNode.BuildFullPath(buf);

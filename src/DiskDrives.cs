@@ -30,7 +30,7 @@ namespace VetGUI
 				if (dt == DriveType.Fixed )
 				{
 					// Keeps the letter and colon, so "C:\" becomes "C:".
-					string drive = drives[i].Substring(0,2);
+					string drive = drives[i].Substring(0, Math.Min(2, drives[i].Length));
 					string caption = drive;
 					string volName = DriveInfo.GetVolumeName(drives[i]);
 					// A drive with no label gets the bare drive name as its caption, e.g. "C:".
@@ -56,7 +56,7 @@ namespace VetGUI
 				// reading its volume name.
 				if (dt == DriveType.Removeable )
 				{
-					string drive = drives[i].Substring(0,2);
+					string drive = drives[i].Substring(0, Math.Min(2, drives[i].Length));
 					DriveInfo di = new DriveInfo(drive, (FLOPPY + " " + drive));
 					driveList.Add (di);
 				}

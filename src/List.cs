@@ -652,7 +652,7 @@ namespace VetGUI
                     {
                         // Drives are returned as their root path, with a backslash appended to the
                         // drive name.
-                        items[i++] = driveInfo.Drive + "\\";
+                        items[i++] = driveInfo.Drive.TrimEnd('/') + Path.DirectorySeparatorChar;
                     }
                 }
             }
