@@ -1,0 +1,113 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VetGUI.Tests
+{
+	/// <summary>
+	/// The main window in the program's GUI mode, built as src/AvApp.cs builds it, on this machine's
+	/// root: the browser lists it, and File > Go on a folder chosen in the tree scans it into the report.
+	/// </summary>
+	public class MainWindowTests : IDisposable
+	{
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "main-window-" + Guid.NewGuid().ToString("N"));
+
+		public MainWindowTests()
+		{
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "clean.txt"), "nothing to see\r\n");
+			File.WriteAllText(Path.Combine(folder, "eicar.com"), "X5O!P%@AP[4\\PZX54(P^)7CC)7}$" + "EICAR-STANDARD-ANTIVIRUS-" + "TEST-FILE!$H+H*\r\n");
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(folder, true);
+		}
+
+		/// <summary>
+		/// Starts the engine as Main does and runs the check on the main window of RunGuiScan, shown,
+		/// on a thread of its own (AvFrame names its thread).
+		/// </summary>
+		private static void WithMainWindow(Action<AvFrame> check)
+		{
+			new VetScan().Init();
+			Assert.True(VetScan.Init_File_Scanner(VetScan.GetVetPath()));
+			Exception failure = null;
+			Thread ui = new Thread(delegate()
+			{
+				try
+				{
+					using (AvFrame frame = new AvFrame(true, "", Process.GetCurrentProcess().StartInfo.WindowStyle))
+					{
+						frame.Show();
+						Application.DoEvents();
+						check(frame);
+						VetScan.WaitForScanCompletion(30000);
+					}
+				}
+				catch (Exception e)
+				{
+					failure = e;
+				}
+			});
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.Start();
+			ui.Join();
+			if (failure != null)
+				throw new Exception("main window", failure);
+		}
+
+		private static T Find<T>(Control parent) where T : Control
+		{
+			foreach (Control c in parent.Controls)
+			{
+				T found = c as T ?? Find<T>(c);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void BrowserListsTheRoot()
+		{
+			WithMainWindow(delegate(AvFrame frame)
+			{
+				Browser browser = Find<Browser>(frame);
+				TreeNode drive = browser.FolderTree.Root.Nodes[0];
+				Assert.Equal("/", drive.Text);
+				Assert.Same(drive, browser.FolderTree.SelectedNode);
+				Assert.Contains(browser.FileList.Items.Cast<ListViewItem>(), item => item.Text == "tmp");
+			});
+		}
+
+		[Fact]
+		public void FileGoScansTheSelectedFolderIntoTheReport()
+		{
+			WithMainWindow(delegate(AvFrame frame)
+			{
+				FolderTree tree = Find<Browser>(frame).FolderTree;
+				tree.SelectedNode = tree.Root.Nodes[0];
+				foreach (string name in folder.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+					Assert.True(tree.SelectChildFolder(name), name);
+				tree.Focus();
+
+				// File > Go
+				frame.Menu.MenuItems[0].MenuItems[0].PerformClick();
+				ReportBox report = Find<ReportBox>(frame);
+				Stopwatch wait = Stopwatch.StartNew();
+				while (!report.Text.Contains("eicar.com") && wait.ElapsedMilliseconds < 30000)
+				{
+					Application.DoEvents();
+					Thread.Sleep(20);
+				}
+				Assert.Contains(Path.Combine(folder, "eicar.com"), report.Text);
+				Assert.Contains("EICAR", report.Text);
+			});
+		}
+	}
+}
