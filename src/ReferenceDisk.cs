@@ -161,7 +161,9 @@ namespace VetGUI
 			// The combo shows each DriveInfo by its Caption property, while SelectedItem still
 			// gives the DriveInfo itself.
 			drive.DisplayMember = "Caption";
-			drive.SelectedIndex = 0;
+			// Without a removable drive (always so under Mono, which lists only "/") there is nothing to select.
+			if (drive.Items.Count > 0)
+				drive.SelectedIndex = 0;
 
 		}// PropogateDriveList
 		
