@@ -1,0 +1,103 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace VetGUI.Tests
+{
+	/// <summary>
+	/// Scans through the program's own code: a command-line job begun as the main window begins it,
+	/// and the program run as a child process in its invisible and its zero-data modes. The folder
+	/// scanned holds a clean file and the standard anti-virus test file, written at run time.
+	/// </summary>
+	public class ScanTests : IDisposable
+	{
+		private readonly string dir = Path.Combine(Path.GetTempPath(), "scan-tests-" + Guid.NewGuid().ToString("N"));
+		private readonly string folder;
+		private readonly string testFile;
+
+		public ScanTests()
+		{
+			folder = Path.Combine(dir, "folder");
+			Directory.CreateDirectory(Path.Combine(folder, "sub"));
+			File.WriteAllText(Path.Combine(folder, "clean.txt"), "nothing to see\r\n");
+			testFile = Path.Combine(folder, "sub", "eicar.com");
+			File.WriteAllText(testFile, "X5O!P%@AP[4\\PZX54(P^)7CC)7}$" + "EICAR-STANDARD-ANTIVIRUS-" + "TEST-FILE!$H+H*\r\n");
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(dir, true);
+		}
+
+		private static string[] InfectedLines(string log)
+		{
+			return File.ReadAllLines(log).Where(l => l.Contains("infected: EICAR")).ToArray();
+		}
+
+		/// <summary>
+		/// Runs VetGUI.exe from the test's folder with its own options folder (defaults) and the
+		/// given engine folder (null: the program's folder); returns the exit code.
+		/// </summary>
+		private int RunProgram(string arguments, string engineDir)
+		{
+			string bin = Path.GetDirectoryName(typeof(AvApp).Assembly.Location);
+			ProcessStartInfo psi = new ProcessStartInfo("mono", "VetGUI.exe " + arguments);
+			psi.WorkingDirectory = bin;
+			psi.UseShellExecute = false;
+			string confDir = Path.Combine(dir, "conf");
+			Directory.CreateDirectory(confDir);
+			psi.EnvironmentVariables["VETCONF_DIR"] = confDir;
+			if (engineDir != null)
+				psi.EnvironmentVariables["VETSCAN_HOME"] = engineDir;
+			using (Process p = Process.Start(psi))
+			{
+				Assert.True(p.WaitForExit(60000), "VetGUI.exe did not end");
+				return p.ExitCode;
+			}
+		}
+
+		[Fact]
+		public void CommandLineScanReportsTheTestFileAndSetsTheReturnCode()
+		{
+			// as Main starts the engine (src/AvApp.cs:29-35) and the main window begins a
+			// command-line job (src/AvFrame.cs:242-255)
+			new VetScan().Init();
+			Assert.True(VetScan.Init_File_Scanner(VetScan.GetVetPath()));
+			string log = Path.Combine(dir, "scan.log");
+			IntPtr job = VetScan.ProcessCommandLine(" /Log=\"" + log + "\" \"" + folder + "\"");
+			Assert.Equal(1, new Job(job).PathListCount);
+			VetScan.BeginJob(job);
+			Assert.True(VetScan.WaitForScanCompletion(30000));
+
+			Assert.Equal(new string[] { testFile + "  infected: EICAR-Test-File" }, InfectedLines(log));
+			Assert.Contains("Scanned: 2 files, infected: 1, not accessible: 0", File.ReadAllLines(log));
+			Assert.Equal((byte)VetScan.typeRC.VRC_FILE_VIRUS, (byte)(VetScan.GetReturnCode() & (byte)VetScan.typeRC.VRC_FILE_VIRUS));
+			Assert.Equal(log, VetScan.GetLogPath());
+		}
+
+		[Fact]
+		public void InvisibleScanExitsWithTheReturnCode()
+		{
+			string log = Path.Combine(dir, "invisible.log");
+			int rc = RunProgram("/Display=None \"/Log=" + log + "\" \"" + folder + "\"", null);
+
+			Assert.Equal((int)VetScan.typeRC.VRC_FILE_VIRUS, rc);
+			Assert.Single(InfectedLines(log));
+		}
+
+		[Fact]
+		public void WithoutTheDataFileTheProgramRunsWithScanningOff()
+		{
+			string engineDir = Path.Combine(dir, "engine");
+			Directory.CreateDirectory(engineDir);
+			string log = Path.Combine(dir, "zero.log");
+			int rc = RunProgram("/Display=None \"/Log=" + log + "\" \"" + folder + "\"", engineDir);
+
+			// RunExit (src/AvApp.cs:100-128): no scan, only the zero-data note in the log
+			Assert.Equal((int)VetScan.typeRC.VRC_NO_ACCESS, rc);
+			Assert.Equal("\r\n" + NetVetMessage.GetMessageText("IDS_ZERO_DAT_FILE"), File.ReadAllText(log));
+		}
+	}
+}
