@@ -1744,6 +1744,14 @@ namespace VetGUI
 		{
 			// Window placement and settings are saved before the exit is requested.
 			CloseNow();
+			// The exit waits until the message loop is idle: under Mono a quit requested inside a
+			// nested DoEvents (ReportBox.Write) is lost, and the program would never end.
+			Application.Idle += new EventHandler(ExitWhenIdle);
+		}
+
+		private void ExitWhenIdle(object sender, EventArgs e)
+		{
+			Application.Idle -= new EventHandler(ExitWhenIdle);
 			Application.Exit();
 		}
 

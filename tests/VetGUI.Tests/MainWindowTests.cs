@@ -109,5 +109,26 @@ namespace VetGUI.Tests
 				Assert.Contains("EICAR", report.Text);
 			});
 		}
+
+		// The scheduled scan's command: the main window scans, then ends the program with the
+		// return code (the engine's AskToExitProgram).
+		[Fact]
+		public void GuiScanWithExitEndsTheProgram()
+		{
+			string confDir = Path.Combine(folder, "conf");
+			Directory.CreateDirectory(confDir);
+			ProcessStartInfo psi = new ProcessStartInfo("mono", "VetGUI.exe /Display=Full /Exit /NoLog \"" + folder + "\"");
+			psi.WorkingDirectory = Path.GetDirectoryName(typeof(AvApp).Assembly.Location);
+			psi.UseShellExecute = false;
+			psi.EnvironmentVariables["VETCONF_DIR"] = confDir;
+			using (Process p = Process.Start(psi))
+			{
+				bool ended = p.WaitForExit(60000);
+				if (!ended)
+					p.Kill();
+				Assert.True(ended, "VetGUI.exe did not end");
+				Assert.Equal((int)VetScan.typeRC.VRC_FILE_VIRUS, p.ExitCode);
+			}
+		}
 	}
 }
