@@ -299,15 +299,16 @@ namespace VetGUI
 			// the old options.
 			IntPtr pInitOpts = VetConf.GetAllOptions(0);
 			// The |= operator keeps every pane committing even after an earlier pane reports a
-			// change.
-			bool bChanged = oP_ScheduledScan1.commitChanges();
-			bChanged |= oP_ScanningOptions1.commitChanges();
-			bChanged |= oP_ScanFileTypes1.commitChanges();
-			bChanged |= oP_ReportingOptions1.commitChanges();			
-			bChanged |= oP_CleaningOptions1.commitChanges();
-			bChanged |= oP_BootSectorScanning1.commitChanges();
-            bChanged |= oP_AutoDownloadProxy1.commitChanges();
-			bChanged |= oP_MemoryScan1.commitChanges();
+			// change. A pane reads the stored options only when its tab is first shown (Load), so a
+			// pane never created still holds its designer values and is not committed.
+			bool bChanged = oP_ScheduledScan1.Created && oP_ScheduledScan1.commitChanges();
+			bChanged |= oP_ScanningOptions1.Created && oP_ScanningOptions1.commitChanges();
+			bChanged |= oP_ScanFileTypes1.Created && oP_ScanFileTypes1.commitChanges();
+			bChanged |= oP_ReportingOptions1.Created && oP_ReportingOptions1.commitChanges();			
+			bChanged |= oP_CleaningOptions1.Created && oP_CleaningOptions1.commitChanges();
+			bChanged |= oP_BootSectorScanning1.Created && oP_BootSectorScanning1.commitChanges();
+            bChanged |= oP_AutoDownloadProxy1.Created && oP_AutoDownloadProxy1.commitChanges();
+			bChanged |= oP_MemoryScan1.Created && oP_MemoryScan1.commitChanges();
 			if (bChanged == true)
 			{
 				DialogResult result = MessageBox.Show(this, NetVetMessage.GetMessageText("IDS_OPTIONS_HAVE_CHANGED"), NetVetMessage.GetMessageText("PRODUCT_NAME"), MessageBoxButtons.YesNo); 
