@@ -138,7 +138,7 @@ namespace VetGUI
 			// EnterPassword
 			// 
 			this.AcceptButton = this.okButton;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 13);
 			this.CancelButton = this.cancelButton;
 			this.ClientSize = new System.Drawing.Size(288, 123);
 			this.Controls.Add(this.helpButton);

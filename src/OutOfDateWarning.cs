@@ -185,7 +185,7 @@ namespace VetGUI
 			// OutOfDateWarning
 			// 
 			this.AcceptButton = this.closeButton;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 13);
 			this.CancelButton = this.closeButton;
 			this.ClientSize = new System.Drawing.Size(368, 155);
 			this.Controls.Add(this.helpButton);

@@ -71,7 +71,7 @@ namespace VetGUI
 			// 
 			// ProgressBarDialog
 			// 
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 13);
 			this.ClientSize = new System.Drawing.Size(320, 74);
 			this.ControlBox = false;
 			this.Controls.Add(this.progressBar1);

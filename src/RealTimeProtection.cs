@@ -210,7 +210,7 @@ namespace VetGUI
 			// RealTimeProtection
 			// 
 			this.AcceptButton = this.okButton;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 13);
 			this.CancelButton = this.cancelButton;
 			this.ClientSize = new System.Drawing.Size(456, 409);
 			this.Controls.Add(this.okButton);

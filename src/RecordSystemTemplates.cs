@@ -103,7 +103,7 @@ namespace VetGUI
 			// RecordSystemTemplates
 			// 
 			this.AcceptButton = this.recordButton;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 13);
 			this.CancelButton = this.cancelButton;
 			this.ClientSize = new System.Drawing.Size(288, 147);
 			this.Controls.Add(this.helpButton);

@@ -171,7 +171,7 @@ namespace VetGUI
 			// ReportMemoryVirus
 			// 
 			this.AcceptButton = this.okButton;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 13);
 			this.CancelButton = this.cancelButton;
 			this.ClientSize = new System.Drawing.Size(368, 239);
 			this.Controls.Add(this.helpButton);

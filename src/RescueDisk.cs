@@ -238,7 +238,7 @@ namespace VetGUI
 			// RescueDisk
 			// 
 			this.AcceptButton = this.okButton;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 13);
 			this.CancelButton = this.cancelButton;
 			this.ClientSize = new System.Drawing.Size(328, 183);
 			this.Controls.Add(this.helpButton);

@@ -89,7 +89,7 @@ namespace VetGUI
 			// VirusAlerting
 			// 
 			this.AcceptButton = this.okButton;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 13);
 			this.CancelButton = this.cancelButton;
 			this.ClientSize = new System.Drawing.Size(448, 135);
 			this.Controls.Add(this.okButton);

@@ -92,7 +92,7 @@ namespace VetGUI
 			// VirusInformation
 			// 
 			this.AcceptButton = this.closeButton;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 13);
 			this.CancelButton = this.closeButton;
 			this.ClientSize = new System.Drawing.Size(288, 127);
 			this.Controls.Add(this.closeButton);
