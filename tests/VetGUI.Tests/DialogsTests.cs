@@ -72,6 +72,28 @@ namespace VetGUI.Tests
 			Assert.Equal(0u, Password.GetPassword());
 		}
 
+		// Tools > Change Password: the current password must be given, and the new one is recorded.
+		[Fact]
+		public void ChangePasswordRecordsTheNewPassword()
+		{
+			Password.RecordPassword("old");
+			ChangePassword cp = new ChangePassword();
+			cp.Password = Password.GetPassword();
+			DialogResult rc = Run(cp, delegate
+			{
+				Find<TextBox>(cp, "currentPassword").Text = "old";
+				Find<TextBox>(cp, "newPassword").Text = "new1";
+				Find<TextBox>(cp, "confirmPassword").Text = "new1";
+				Find<Button>(cp, "okButton").PerformClick();
+			});
+			cp.Dispose();
+			uint recorded = Password.GetPassword();
+			Password.RecordPassword("");
+
+			Assert.Equal(DialogResult.OK, rc);
+			Assert.Equal(Password.CodePassword("new1"), recorded);
+		}
+
 		// AvFrame.CheckPassword: a wrong entry is refused and counted, the right one gives OK.
 		[Fact]
 		public void EnterPasswordAcceptsOnlyTheRightPassword()

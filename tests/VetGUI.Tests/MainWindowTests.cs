@@ -34,6 +34,11 @@ namespace VetGUI.Tests
 		/// </summary>
 		private static void WithMainWindow(Action<AvFrame> check)
 		{
+			WithMainWindow(true, check);
+		}
+
+		private static void WithMainWindow(bool allowScan, Action<AvFrame> check)
+		{
 			new VetScan().Init();
 			Assert.True(VetScan.Init_File_Scanner(VetScan.GetVetPath()));
 			Exception failure = null;
@@ -41,7 +46,7 @@ namespace VetGUI.Tests
 			{
 				try
 				{
-					using (AvFrame frame = new AvFrame(true, "", Process.GetCurrentProcess().StartInfo.WindowStyle))
+					using (AvFrame frame = new AvFrame(allowScan, "", Process.GetCurrentProcess().StartInfo.WindowStyle))
 					{
 						frame.Show();
 						Application.DoEvents();
@@ -82,6 +87,18 @@ namespace VetGUI.Tests
 				Assert.Equal("/", drive.Text);
 				Assert.Same(drive, browser.FolderTree.SelectedNode);
 				Assert.Contains(browser.FileList.Items.Cast<ListViewItem>(), item => item.Text == "tmp");
+			});
+		}
+
+		// RunGuiScanOff (no data file): the report says so and Go stays off.
+		[Fact]
+		public void WithScanningOffTheReportShowsTheZeroDataNote()
+		{
+			WithMainWindow(false, delegate(AvFrame frame)
+			{
+				Assert.Contains(NetVetMessage.GetMessageText("ZERO_DAT_FILE"), Find<ReportBox>(frame).Text);
+				// the toolbar's Go button (src/AvFrame.cs: ixTBButtonGo)
+				Assert.False(Find<ToolBar>(frame).Buttons[13].Enabled);
 			});
 		}
 
