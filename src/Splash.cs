@@ -34,10 +34,9 @@ namespace VetGUI
 					splashForm.TopLevel = true;
 					splashForm.StartPosition = FormStartPosition.CenterScreen;
 					splashForm.FormBorderStyle = FormBorderStyle.None;
-					// Size is read after AutoSize has fitted the box to the bitmap, so the form
-					// matches the picture; setting SizeMode later would leave the form at the
-					// default control size.
-					splashForm.Size = this.Size;
+					// The form takes the size of the picture, which AutoSize gives the box; Mono fits
+					// the box only once it is on the form, so the size is read from the picture.
+					splashForm.Size = Image.Size;
 					splashForm.Controls.Add(this);
 
 					splashForm.ShowInTaskbar = false;

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -75,6 +76,20 @@ namespace VetGUI.Tests
 					return found;
 			}
 			return null;
+		}
+
+		// RunGuiScan shows the splash first: a borderless window that holds the whole picture.
+		[Fact]
+		public void SplashShowsTheWholePicture()
+		{
+			new Splash();
+			Form splash = Application.OpenForms.Cast<Form>().Single(f => f.Controls.Count == 1 && f.Controls[0] is Splash);
+			Size picture = ((Splash)splash.Controls[0]).Image.Size;
+			Size shown = splash.ClientSize;
+			Splash.DestroySplashScreen();
+
+			Assert.Equal(FormBorderStyle.None, splash.FormBorderStyle);
+			Assert.Equal(picture, shown);
 		}
 
 		[Fact]
