@@ -41,9 +41,7 @@ namespace VetGUI
 		{
 			try
 			{
-				Form owner = null;
-				if (Application.OpenForms.Count > 0)
-					owner = Application.OpenForms[0];
+				Control owner = VetScan.CallbackOwner(IntPtr.Zero);
 				if (owner != null && owner.InvokeRequired)
 					return (uint)owner.Invoke(new QueryDelegate(Query), new object[] { owner, drive });
 				return Query(owner, drive);

@@ -54,9 +54,7 @@ namespace VetGUI
 			}
 			try
 			{
-				Form owner = null;
-				if (Application.OpenForms.Count > 0)
-					owner = Application.OpenForms[0];
+				Control owner = VetScan.CallbackOwner(IntPtr.Zero);
 				if (owner != null && owner.InvokeRequired)
 					owner.Invoke(new ShowDelegate(ShowWarning), new object[] { owner, iDlgParam });
 				else

@@ -41,11 +41,7 @@ namespace VetGUI
 		{
 			try
 			{
-				// FromHandle returns null when hWnd is not a managed control; the program's first
-				// window is the owner then.
-				Control owner = Control.FromHandle(hWnd);
-				if (owner == null && Application.OpenForms.Count > 0)
-					owner = Application.OpenForms[0];
+				Control owner = VetScan.CallbackOwner(hWnd);
 				if (owner != null && owner.InvokeRequired)
 					return (bool)owner.Invoke(new ReportDelegate(Report), new object[] { owner, numVirusFound, bufferReport });
 				return Report(owner, numVirusFound, bufferReport);

@@ -50,11 +50,7 @@ namespace VetGUI
 		{
 			try
 			{
-				// FromHandle returns null when hWnd is not a managed control; the program's first
-				// window is the owner then.
-				Control owner = Control.FromHandle(hWnd);
-				if (owner == null && Application.OpenForms.Count > 0)
-					owner = Application.OpenForms[0];
+				Control owner = VetScan.CallbackOwner(hWnd);
 				char chosen;
 				if (owner != null && owner.InvokeRequired)
 					chosen = (char)owner.Invoke(new GetDriveDelegate(GetDrive), new object[] { owner, driveScan, driveRescue, userId });

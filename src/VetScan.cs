@@ -479,6 +479,18 @@ namespace VetGUI
 				avFrame.BeginInvoke(askToExitProgramDelegate);
 		}
 
+		/// <summary>
+		/// The window that owns a dialog shown for a scanner callback: the control of hWnd, else
+		/// the program's first window (null when there is none).
+		/// </summary>
+		internal static Control CallbackOwner(IntPtr hWnd)
+		{
+			Control owner = Control.FromHandle(hWnd);
+			if (owner == null && Application.OpenForms.Count > 0)
+				owner = Application.OpenForms[0];
+			return owner;
+		}
+
 		private bool ReportMemoryViruses(IntPtr hWnd, int numVirusFound, string bufferReport)
 		{
 			return ReportMemoryVirus.ReportMemoryViruses(hWnd, numVirusFound, bufferReport);
