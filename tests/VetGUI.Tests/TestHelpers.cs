@@ -1,0 +1,187 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VetGUI.Tests
+{
+	/// <summary>
+	/// What the tests share: a UI thread, finding controls, modal dialogs whose message boxes are
+	/// closed, the main window as RunGuiScan builds it, the program as a child process, the layout
+	/// check and a private options folder.
+	/// </summary>
+	public static class Ui
+	{
+		/// <summary>
+		/// Runs body on a thread of its own (AvFrame names its thread, which can be done once per
+		/// thread) and throws what it threw.
+		/// </summary>
+		public static void Run(ThreadStart body)
+		{
+			Exception failure = null;
+			Thread ui = new Thread(delegate()
+			{
+				try { body(); }
+				catch (Exception e) { failure = e; }
+			});
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.Start();
+			ui.Join();
+			if (failure != null)
+				throw new Exception("UI thread failed", failure);
+		}
+
+		/// <summary>The first control of type T under parent.</summary>
+		public static T Find<T>(Control parent) where T : Control
+		{
+			foreach (Control c in parent.Controls)
+			{
+				T found = c as T ?? Find<T>(c);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		/// <summary>The control named name under parent.</summary>
+		public static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		/// <summary>
+		/// Closes, every 100 ms, the message boxes and dialogs owned by owner, until disposed; each
+		/// closed window's text goes to closed when that is given.
+		/// </summary>
+		public static System.Windows.Forms.Timer CloseOwnedWindows(Form owner, List<string> closed)
+		{
+			System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
+			closer.Interval = 100;
+			closer.Tick += delegate
+			{
+				foreach (Form f in new ArrayList(Application.OpenForms))
+					if (f.Owner == owner)
+					{
+						if (closed != null)
+							closed.Add(f.Text + ": " + Text(f));
+						f.Close();
+					}
+			};
+			closer.Start();
+			return closer;
+		}
+
+		/// <summary>The texts of a window's labels, as a message box shows its message.</summary>
+		public static string Text(Control parent)
+		{
+			string text = "";
+			foreach (Control c in parent.Controls)
+				text += (c is Label || c is TextBoxBase ? c.Text + "\n" : "") + Text(c);
+			return text;
+		}
+
+		/// <summary>
+		/// Shows the dialog modally and runs the steps once it is on screen. Message boxes the
+		/// steps raise are closed as soon as they appear.
+		/// </summary>
+		public static DialogResult ShowDialog(Form dialog, Action steps)
+		{
+			System.Windows.Forms.Timer closer = CloseOwnedWindows(dialog, null);
+			dialog.Shown += delegate { dialog.BeginInvoke(steps); };
+			try
+			{
+				return dialog.ShowDialog();
+			}
+			finally
+			{
+				closer.Dispose();
+			}
+		}
+
+		/// <summary>Pumps the message loop until done() holds or the time is up; returns done().</summary>
+		public static bool WaitFor(Func<bool> done, int milliseconds)
+		{
+			Stopwatch wait = Stopwatch.StartNew();
+			while (!done() && wait.ElapsedMilliseconds < milliseconds)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			return done();
+		}
+
+		/// <summary>
+		/// Starts the engine as Main does and runs the check on the main window of RunGuiScan, shown,
+		/// on a thread of its own; waits for a scan the check started.
+		/// </summary>
+		public static void WithMainWindow(bool allowScan, Action<AvFrame> check)
+		{
+			new VetScan().Init();
+			Assert.True(VetScan.Init_File_Scanner(VetScan.GetVetPath()));
+			Run(delegate()
+			{
+				using (AvFrame frame = new AvFrame(allowScan, "", Process.GetCurrentProcess().StartInfo.WindowStyle))
+				{
+					frame.Show();
+					Application.DoEvents();
+					check(frame);
+					VetScan.WaitForScanCompletion(30000);
+				}
+			});
+		}
+
+		/// <summary>The folder of VetGUI.exe and its stand-ins.</summary>
+		public static string BinFolder
+		{
+			get { return Path.GetDirectoryName(typeof(AvApp).Assembly.Location); }
+		}
+
+		/// <summary>
+		/// Runs "mono VetGUI.exe arguments" from the program's folder with the given environment
+		/// (VETCONF_DIR should be among it); returns the exit code. The program is killed when it
+		/// has not ended in time.
+		/// </summary>
+		public static int RunProgram(string arguments, IDictionary<string, string> environment, int milliseconds = 60000)
+		{
+			ProcessStartInfo psi = new ProcessStartInfo("mono", "VetGUI.exe " + arguments);
+			psi.WorkingDirectory = BinFolder;
+			psi.UseShellExecute = false;
+			foreach (KeyValuePair<string, string> variable in environment)
+				psi.EnvironmentVariables[variable.Key] = variable.Value;
+			using (Process p = Process.Start(psi))
+			{
+				bool ended = p.WaitForExit(milliseconds);
+				if (!ended)
+					p.Kill();
+				Assert.True(ended, "VetGUI.exe did not end");
+				return p.ExitCode;
+			}
+		}
+	}
+
+	/// <summary>
+	/// A private VETCONF_DIR for the test class's saves of the options, removed afterwards.
+	/// </summary>
+	public abstract class PrivateOptionsFolder : IDisposable
+	{
+		private readonly string oldConfDir = Environment.GetEnvironmentVariable("VETCONF_DIR");
+		protected readonly string confDir = Path.Combine(Path.GetTempPath(), "vetgui-tests-" + Guid.NewGuid().ToString("N"));
+
+		protected PrivateOptionsFolder()
+		{
+			Directory.CreateDirectory(confDir);
+			Environment.SetEnvironmentVariable("VETCONF_DIR", confDir);
+		}
+
+		public virtual void Dispose()
+		{
+			Environment.SetEnvironmentVariable("VETCONF_DIR", oldConfDir);
+			Directory.Delete(confDir, true);
+		}
+	}
+}
