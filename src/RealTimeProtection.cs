@@ -29,10 +29,6 @@ namespace VetGUI
 		private System.ComponentModel.Container components = null;
 
 		private int prevIndex = 0;
-		/// <summary>
-		/// The tabs the user has seen, by index; only their panes have loaded the options.
-		/// </summary>
-		private bool[] shown;
 		private OptionsRC rc = OptionsRC.CONFIG_COMPLETE_SILENTLY;
 
 		public RealTimeProtection()
@@ -41,8 +37,6 @@ namespace VetGUI
 
 			tabControl1.SelectedTab = enabling;
 			prevIndex = tabControl1.TabPages.IndexOf(enabling);
-			shown = new bool[tabControl1.TabPages.Count];
-			shown[prevIndex] = true;
 			// The handler is attached after the first tab is selected, so that selection runs no
 			// pane check.
 			tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
@@ -255,11 +249,11 @@ namespace VetGUI
 			}
 
 			IntPtr pInitOpts = VetConf.GetAllOptions(0);
-			// A pane reads the stored options only when its tab is first shown, so a pane never
-			// shown still holds its designer values and is not committed.
+			// A pane reads the stored options only when its tab is first shown (created), so a pane
+			// never shown still holds its designer values and is not committed.
 			for (int index = 0; index < tabControl1.TabPages.Count; index++)
 			{
-				if (shown[index])
+				if (((Control)getPane(index)).Created)
 					getPane(index).commitChanges();
 			}
 			IntPtr pCurOpts = VetConf.GetAllOptions(0);
@@ -298,22 +292,6 @@ namespace VetGUI
 			return null;
 		}
 
-		/// <summary>
-		/// The floppy page applies only while the floppy monitor is ticked, the file pages while
-		/// the file or e-mail monitor is ticked, as in the options wizard.
-		/// </summary>
-		private void setEnablements()
-		{
-			VetConf.typeResident_Options residentOptions = oP_RealTimeProtection1.getVetResidentOptionState();
-			oP_RTFDBSP1.Enabled = residentOptions.bEnableFDDMonitor;
-			oP_RealTimeFileMonitor1.Enabled =
-				residentOptions.bEnableFileMonitor || residentOptions.bEnableEMailMonitor;
-			oP_RealTimeFileInfectionActions1.Enabled =
-				residentOptions.bEnableFileMonitor || residentOptions.bEnableEMailMonitor;
-			if (residentOptions.ConditionList != IntPtr.Zero)
-				System.Runtime.InteropServices.Marshal.FreeHGlobal(residentOptions.ConditionList);
-		}
-
 		private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int newIndex = tabControl1.SelectedIndex;
@@ -328,8 +306,6 @@ namespace VetGUI
 					return;
 				}
 				prevIndex = newIndex;
-				shown[newIndex] = true;
-				setEnablements();
 			}
 		}
 	}

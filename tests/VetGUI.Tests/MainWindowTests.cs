@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -29,53 +30,9 @@ namespace VetGUI.Tests
 			Directory.Delete(folder, true);
 		}
 
-		/// <summary>
-		/// Starts the engine as Main does and runs the check on the main window of RunGuiScan, shown,
-		/// on a thread of its own (AvFrame names its thread).
-		/// </summary>
 		private static void WithMainWindow(Action<AvFrame> check)
 		{
-			WithMainWindow(true, check);
-		}
-
-		private static void WithMainWindow(bool allowScan, Action<AvFrame> check)
-		{
-			new VetScan().Init();
-			Assert.True(VetScan.Init_File_Scanner(VetScan.GetVetPath()));
-			Exception failure = null;
-			Thread ui = new Thread(delegate()
-			{
-				try
-				{
-					using (AvFrame frame = new AvFrame(allowScan, "", Process.GetCurrentProcess().StartInfo.WindowStyle))
-					{
-						frame.Show();
-						Application.DoEvents();
-						check(frame);
-						VetScan.WaitForScanCompletion(30000);
-					}
-				}
-				catch (Exception e)
-				{
-					failure = e;
-				}
-			});
-			ui.SetApartmentState(ApartmentState.STA);
-			ui.Start();
-			ui.Join();
-			if (failure != null)
-				throw new Exception("main window", failure);
-		}
-
-		private static T Find<T>(Control parent) where T : Control
-		{
-			foreach (Control c in parent.Controls)
-			{
-				T found = c as T ?? Find<T>(c);
-				if (found != null)
-					return found;
-			}
-			return null;
+			Ui.WithMainWindow(true, check);
 		}
 
 		// RunGuiScan shows the splash first: a borderless window that holds the whole picture.
@@ -84,12 +41,14 @@ namespace VetGUI.Tests
 		{
 			new Splash();
 			Form splash = Application.OpenForms.Cast<Form>().Single(f => f.Controls.Count == 1 && f.Controls[0] is Splash);
-			Size picture = ((Splash)splash.Controls[0]).Image.Size;
+			Image picture = ((Splash)splash.Controls[0]).Image;
 			Size shown = splash.ClientSize;
 			Splash.DestroySplashScreen();
 
 			Assert.Equal(FormBorderStyle.None, splash.FormBorderStyle);
-			Assert.Equal(picture, shown);
+			Assert.Equal(picture.Size, shown);
+			// Mono's PictureBox draws nothing for a 24bpp picture.
+			Assert.Equal(32, Image.GetPixelFormatSize(picture.PixelFormat));
 		}
 
 		[Fact]
@@ -97,7 +56,7 @@ namespace VetGUI.Tests
 		{
 			WithMainWindow(delegate(AvFrame frame)
 			{
-				Browser browser = Find<Browser>(frame);
+				Browser browser = Ui.Find<Browser>(frame);
 				TreeNode drive = browser.FolderTree.Root.Nodes[0];
 				Assert.Equal("/", drive.Text);
 				Assert.Same(drive, browser.FolderTree.SelectedNode);
@@ -109,11 +68,11 @@ namespace VetGUI.Tests
 		[Fact]
 		public void WithScanningOffTheReportShowsTheZeroDataNote()
 		{
-			WithMainWindow(false, delegate(AvFrame frame)
+			Ui.WithMainWindow(false, delegate(AvFrame frame)
 			{
-				Assert.Contains(NetVetMessage.GetMessageText("ZERO_DAT_FILE"), Find<ReportBox>(frame).Text);
+				Assert.Contains(NetVetMessage.GetMessageText("ZERO_DAT_FILE"), Ui.Find<ReportBox>(frame).Text);
 				// the toolbar's Go button (src/AvFrame.cs: ixTBButtonGo)
-				Assert.False(Find<ToolBar>(frame).Buttons[13].Enabled);
+				Assert.False(Ui.Find<ToolBar>(frame).Buttons[13].Enabled);
 			});
 		}
 
@@ -122,7 +81,7 @@ namespace VetGUI.Tests
 		{
 			WithMainWindow(delegate(AvFrame frame)
 			{
-				FolderTree tree = Find<Browser>(frame).FolderTree;
+				FolderTree tree = Ui.Find<Browser>(frame).FolderTree;
 				tree.SelectedNode = tree.Root.Nodes[0];
 				foreach (string name in folder.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
 					Assert.True(tree.SelectChildFolder(name), name);
@@ -130,13 +89,8 @@ namespace VetGUI.Tests
 
 				// File > Go
 				frame.Menu.MenuItems[0].MenuItems[0].PerformClick();
-				ReportBox report = Find<ReportBox>(frame);
-				Stopwatch wait = Stopwatch.StartNew();
-				while (!report.Text.Contains("eicar.com") && wait.ElapsedMilliseconds < 30000)
-				{
-					Application.DoEvents();
-					Thread.Sleep(20);
-				}
+				ReportBox report = Ui.Find<ReportBox>(frame);
+				Ui.WaitFor(() => report.Text.Contains("eicar.com"), 30000);
 				Assert.Contains(Path.Combine(folder, "eicar.com"), report.Text);
 				Assert.Contains("EICAR", report.Text);
 			});
@@ -149,18 +103,8 @@ namespace VetGUI.Tests
 		{
 			string confDir = Path.Combine(folder, "conf");
 			Directory.CreateDirectory(confDir);
-			ProcessStartInfo psi = new ProcessStartInfo("mono", "VetGUI.exe /Display=Full /Exit /NoLog \"" + folder + "\"");
-			psi.WorkingDirectory = Path.GetDirectoryName(typeof(AvApp).Assembly.Location);
-			psi.UseShellExecute = false;
-			psi.EnvironmentVariables["VETCONF_DIR"] = confDir;
-			using (Process p = Process.Start(psi))
-			{
-				bool ended = p.WaitForExit(60000);
-				if (!ended)
-					p.Kill();
-				Assert.True(ended, "VetGUI.exe did not end");
-				Assert.Equal((int)VetScan.typeRC.VRC_FILE_VIRUS, p.ExitCode);
-			}
+			int rc = Ui.RunProgram("/Display=Full /Exit /NoLog \"" + folder + "\"", new Dictionary<string, string> { { "VETCONF_DIR", confDir } });
+			Assert.Equal((int)VetScan.typeRC.VRC_FILE_VIRUS, rc);
 		}
 	}
 }

@@ -9,23 +9,14 @@ namespace VetGUI.Tests
 	/// Options > Program: OK commits the change made on the tab shown and keeps what the tabs never
 	/// shown hold in the stored options. Saves go to a private VETCONF_DIR.
 	/// </summary>
-	public class ProgramOptionsTests : IDisposable
+	public class ProgramOptionsTests : PrivateOptionsFolder
 	{
-		private readonly string oldConfDir = Environment.GetEnvironmentVariable("VETCONF_DIR");
-		private readonly string confDir = Path.Combine(Path.GetTempPath(), "program-options-" + Guid.NewGuid().ToString("N"));
 		private readonly VetConf.typeVet_Options before = VetConf.getVetOptions();
 
-		public ProgramOptionsTests()
-		{
-			Directory.CreateDirectory(confDir);
-			Environment.SetEnvironmentVariable("VETCONF_DIR", confDir);
-		}
-
-		public void Dispose()
+		public override void Dispose()
 		{
 			VetConf.setVetOptions(before);
-			Environment.SetEnvironmentVariable("VETCONF_DIR", oldConfDir);
-			Directory.Delete(confDir, true);
+			base.Dispose();
 		}
 
 		[Fact]
@@ -39,15 +30,7 @@ namespace VetGUI.Tests
 			CheckBox heuristic = (CheckBox)po.Controls.Find("heuristicScan", true)[0];
 			Button ok = (Button)po.Controls.Find("okButton", true)[0];
 			// "Apply the changed options?" is answered by closing it.
-			Timer closer = new Timer();
-			closer.Interval = 100;
-			closer.Tick += delegate
-			{
-				foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-					if (f.Owner == po)
-						f.Close();
-			};
-			closer.Start();
+			Timer closer = Ui.CloseOwnedWindows(po, null);
 			po.Shown += delegate
 			{
 				po.BeginInvoke((Action)delegate

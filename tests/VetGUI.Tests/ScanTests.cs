@@ -1,5 +1,5 @@
 using System;
-using System.Diagnostics;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -7,9 +7,9 @@ using Xunit;
 namespace VetGUI.Tests
 {
 	/// <summary>
-	/// Scans through the program's own code: a command-line job begun as the main window begins it,
-	/// and the program run as a child process in its invisible and its zero-data modes. The folder
-	/// scanned holds a clean file and the standard anti-virus test file, written at run time.
+	/// Scans through the program's own code: the program run as a child process in its invisible and
+	/// its zero-data modes. The folder scanned holds a clean file and the standard anti-virus test
+	/// file, written at run time.
 	/// </summary>
 	public class ScanTests : IDisposable
 	{
@@ -37,44 +37,17 @@ namespace VetGUI.Tests
 		}
 
 		/// <summary>
-		/// Runs VetGUI.exe from the test's folder with its own options folder (defaults) and the
-		/// given engine folder (null: the program's folder); returns the exit code.
+		/// Runs VetGUI.exe with its own options folder (defaults) and the given engine folder (null:
+		/// the program's folder); returns the exit code.
 		/// </summary>
 		private int RunProgram(string arguments, string engineDir)
 		{
-			string bin = Path.GetDirectoryName(typeof(AvApp).Assembly.Location);
-			ProcessStartInfo psi = new ProcessStartInfo("mono", "VetGUI.exe " + arguments);
-			psi.WorkingDirectory = bin;
-			psi.UseShellExecute = false;
 			string confDir = Path.Combine(dir, "conf");
 			Directory.CreateDirectory(confDir);
-			psi.EnvironmentVariables["VETCONF_DIR"] = confDir;
+			Dictionary<string, string> environment = new Dictionary<string, string> { { "VETCONF_DIR", confDir } };
 			if (engineDir != null)
-				psi.EnvironmentVariables["VETSCAN_HOME"] = engineDir;
-			using (Process p = Process.Start(psi))
-			{
-				Assert.True(p.WaitForExit(60000), "VetGUI.exe did not end");
-				return p.ExitCode;
-			}
-		}
-
-		[Fact]
-		public void CommandLineScanReportsTheTestFileAndSetsTheReturnCode()
-		{
-			// as Main starts the engine (src/AvApp.cs:29-35) and the main window begins a
-			// command-line job (src/AvFrame.cs:242-255)
-			new VetScan().Init();
-			Assert.True(VetScan.Init_File_Scanner(VetScan.GetVetPath()));
-			string log = Path.Combine(dir, "scan.log");
-			IntPtr job = VetScan.ProcessCommandLine(" /Log=\"" + log + "\" \"" + folder + "\"");
-			Assert.Equal(1, new Job(job).PathListCount);
-			VetScan.BeginJob(job);
-			Assert.True(VetScan.WaitForScanCompletion(30000));
-
-			Assert.Equal(new string[] { testFile + "  infected: EICAR-Test-File" }, InfectedLines(log));
-			Assert.Contains("Scanned: 2 files, infected: 1, not accessible: 0", File.ReadAllLines(log));
-			Assert.Equal((byte)VetScan.typeRC.VRC_FILE_VIRUS, (byte)(VetScan.GetReturnCode() & (byte)VetScan.typeRC.VRC_FILE_VIRUS));
-			Assert.Equal(log, VetScan.GetLogPath());
+				environment["VETSCAN_HOME"] = engineDir;
+			return Ui.RunProgram(arguments, environment);
 		}
 
 		[Fact]

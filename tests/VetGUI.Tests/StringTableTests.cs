@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.Reflection;
 using Xunit;
 
 namespace VetGUI.Tests
@@ -119,17 +117,6 @@ namespace VetGUI.Tests
 				for (int i = 0; i < args.Length; i++)
 					Assert.True(text.Contains((string)args[i]) == (i < count), id + ": " + text);
 			}
-		}
-
-		// The pictures Splash, AutoscanProgress and About load by name from the executable. Mono's PictureBox
-		// draws nothing for a 24bpp picture, so each has 32 bits a pixel.
-		[Fact]
-		public void PicturesLoadFromTheExecutable()
-		{
-			Assembly exe = typeof(NetVetMessage).Assembly;
-			foreach (string name in new[] { "Splash.bmp", "Inoculan.ico", "TrayInocWarning.ico", "tick.ico", "cross.ico" })
-				using (Bitmap picture = new Bitmap(exe.GetManifestResourceStream("VetGUI." + name)))
-					Assert.True(picture.Width >= 32 && picture.Height >= 32 && Image.GetPixelFormatSize(picture.PixelFormat) == 32, name);
 		}
 	}
 }

@@ -165,6 +165,83 @@ namespace VetGUI.Tests
 	}
 
 	/// <summary>
+	/// The layout check of a window built from its resources and shown.
+	/// </summary>
+	public static class Layout
+	{
+		/// <summary>
+		/// Every control under parent sits inside its parent, clear of its earlier siblings (siblings may
+		/// share one place only as stacked alternatives: the wizard pages, Next and Finish), with room for
+		/// its text; every image index in use has its image, and every picture has 32 bits a pixel (Mono's
+		/// PictureBox draws nothing for a 24bpp picture). Hidden controls are checked only with hiddenToo
+		/// (the panes of the tabs not on screen).
+		/// </summary>
+		public static void Check(Control parent, bool hiddenToo, List<string> errors)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (!hiddenToo && !c.Visible)
+					continue;
+				string name = parent.Name + "." + c.Name;
+				if (!parent.ClientRectangle.Contains(c.Bounds))
+					errors.Add(name + " " + c.Bounds + " leaves its parent " + parent.ClientSize);
+				foreach (Control sibling in parent.Controls)
+				{
+					if (parent.Controls.IndexOf(sibling) < parent.Controls.IndexOf(c) && sibling.Bounds != c.Bounds
+						&& sibling.Bounds.IntersectsWith(c.Bounds) && (hiddenToo || sibling.Visible))
+						errors.Add(name + " " + c.Bounds + " overlaps " + sibling.Name + " " + sibling.Bounds);
+				}
+				if (c is Label || c is ButtonBase || c is GroupBox)
+				{
+					// Check boxes, radio buttons and group boxes lose about 16 pixels to their box or frame.
+					int room = c is CheckBox || c is RadioButton || c is GroupBox ? c.Width - 16 : c.Width;
+					Size need = TextRenderer.MeasureText(c.Text, c.Font, new Size(room, 1000), TextFormatFlags.WordBreak | TextFormatFlags.NoPadding);
+					if (c.Text.Length > 0 && (need.Width > room || (need.Height > c.Height && !(c is GroupBox))))
+						errors.Add(name + " " + c.Size + " is too small for '" + c.Text + "' " + need);
+					if (!(c is Label) && c.Text.Length == 0)
+						errors.Add(name + " has no text");
+				}
+				PictureBox picture = c as PictureBox;
+				if (picture != null && picture.Image != null && Image.GetPixelFormatSize(picture.Image.PixelFormat) != 32)
+					errors.Add(name + " shows a picture of " + Image.GetPixelFormatSize(picture.Image.PixelFormat) + " bits a pixel");
+				ToolBar toolBar = c as ToolBar;
+				if (toolBar != null)
+				{
+					foreach (ToolBarButton button in toolBar.Buttons)
+					{
+						if (button.Style != ToolBarButtonStyle.Separator && (button.ImageIndex < 0 || button.ImageIndex >= toolBar.ImageList.Images.Count))
+							errors.Add(name + " button " + button.Text + " has no image " + button.ImageIndex);
+					}
+				}
+				if (c is TreeView)
+					CheckNodes(((TreeView)c).Nodes, ((TreeView)c).ImageList, errors);
+				ListView list = c as ListView;
+				if (list != null)
+				{
+					ImageList images = list.View == View.LargeIcon ? list.LargeImageList : list.SmallImageList;
+					foreach (ListViewItem item in list.Items)
+					{
+						if (item.ImageIndex >= (images == null ? 0 : images.Images.Count))
+							errors.Add(name + " " + item.Text + " has no image " + item.ImageIndex);
+					}
+				}
+				if (c is ContainerControl || c is Panel || c is GroupBox || c is TabControl)
+					Check(c, hiddenToo, errors);
+			}
+		}
+
+		static void CheckNodes(TreeNodeCollection nodes, ImageList images, List<string> errors)
+		{
+			foreach (TreeNode node in nodes)
+			{
+				if (node.ImageIndex >= images.Images.Count || node.SelectedImageIndex >= images.Images.Count)
+					errors.Add("tree node " + node.Text + " has no image " + node.ImageIndex + "/" + node.SelectedImageIndex);
+				CheckNodes(node.Nodes, images, errors);
+			}
+		}
+	}
+
+	/// <summary>
 	/// A private VETCONF_DIR for the test class's saves of the options, removed afterwards.
 	/// </summary>
 	public abstract class PrivateOptionsFolder : IDisposable

@@ -7,7 +7,8 @@ namespace VetGUI.Tests
 {
 	public class VetConfTests
 	{
-		// The resident monitor's exclusion list travels as a double-NUL-terminated block.
+		// The resident monitor's exclusion list travels as a double-NUL-terminated block; an empty list is
+		// no block.
 		[Fact]
 		public void ExclusionListSurvivesImplodeAndExplode()
 		{
@@ -24,11 +25,6 @@ namespace VetGUI.Tests
 			{
 				Marshal.FreeHGlobal(block);
 			}
-		}
-
-		[Fact]
-		public void EmptyExclusionListIsNoBlock()
-		{
 			Assert.Equal(IntPtr.Zero, VetConf.implodeMultiSz(new ArrayList()));
 			Assert.Empty(VetConf.explodeMultiSz(IntPtr.Zero));
 		}

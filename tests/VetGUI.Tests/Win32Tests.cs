@@ -12,22 +12,6 @@ namespace VetGUI.Tests
 	// WinForms queue) the way the program joins them.
 	public class Win32Tests
 	{
-		// Each test gets its own UI thread: AvFrame names its thread, which can be done once per thread.
-		static void RunOnUiThread(ThreadStart body)
-		{
-			Exception failure = null;
-			Thread ui = new Thread(delegate()
-			{
-				try { body(); }
-				catch (Exception e) { failure = e; }
-			});
-			ui.SetApartmentState(ApartmentState.STA);
-			ui.Start();
-			ui.Join();
-			if (failure != null)
-				throw new Exception("UI thread failed", failure);
-		}
-
 		// "512 MB" -> bytes, as the list writes sizes.
 		static double Bytes(string size)
 		{
@@ -40,7 +24,7 @@ namespace VetGUI.Tests
 		public void BrowserListsThisMachinesRootWithSizeAndFreeSpace()
 		{
 			string type = null, size = null, free = null;
-			RunOnUiThread(delegate()
+			Ui.Run(delegate()
 			{
 				using (AvFrame frame = new AvFrame(false, "", ProcessWindowStyle.Normal))
 				{
@@ -79,7 +63,7 @@ namespace VetGUI.Tests
 			int value = -1, maximum = -2;
 			try
 			{
-				RunOnUiThread(delegate()
+				Ui.Run(delegate()
 				{
 					// As Main starts the engine, then its progress mode with two paths.
 					new VetScan().Init();
