@@ -650,8 +650,8 @@ namespace VetGUI
                     VetGUI.DriveInfo driveInfo = item.Tag as VetGUI.DriveInfo;
                     if (driveInfo != null)
                     {
-                        // Drives are returned as their root path, with a backslash appended to the
-                        // drive name.
+                        // Drives are returned as their root path: the drive name with the directory
+                        // separator appended, "C:\" or "/media/disk/" (the root "/" stays "/").
                         items[i++] = driveInfo.Drive.TrimEnd('/') + Path.DirectorySeparatorChar;
                     }
                 }
