@@ -30,8 +30,9 @@ namespace VetGUI
 		public string Caption { get { return myCaption;}  }
 		public int DriveNo { get { 
 										// Maps the letter to a zero-based number: 'A' (65) gives
-										// 0, 'C' gives 2. Assumes an uppercase first character.
-										int driveLet = (int)myDrive[0];
+										// 0, 'C' gives 2; the root "/" is drive C:. Assumes an
+										// uppercase first character.
+										int driveLet = myDrive == "/" ? 'C' : (int)myDrive[0];
 										return driveLet - 65; 
 									}  
 						   }

@@ -20,6 +20,7 @@
 
 #define TRUE 1
 #define FALSE 0
+#include "drives.h"
 
 /* field descriptions: how each block is copied, freed, compared and stored */
 enum { T_B, T_I, T_D, T_S, T_M };	/* BOOL, 32-bit int, double, char*, multi-string char* */
@@ -572,24 +573,6 @@ BOOL ProgramManagerIF(void) { return FALSE; }
 
 /* ---- reference disk: folders stand for the drives ---- */
 
-/* "X:\rest" -> $VETCONF_DRIVES/x/rest when that is set; otherwise, and for other paths, only \ -> /
- * (as libkernel32.so's CreateFile maps them) */
-static void drive_path(const char *in, char *out, size_t len)
-{
-	const char *root = getenv("VETCONF_DRIVES");
-	size_t i;
-	if (root && *root && in[0] && in[1] == ':' && ((in[0] | 0x20) >= 'a' && (in[0] | 0x20) <= 'z')) {
-		const char *rest = in + 2;
-		while (*rest == '\\' || *rest == '/')
-			rest++;
-		snprintf(out, len, "%s/%c/%s", root, in[0] | 0x20, rest);
-	} else
-		snprintf(out, len, "%s", in);
-	for (i = 0; out[i]; i++)
-		if (out[i] == '\\')
-			out[i] = '/';
-}
-
 static int mkdirs(const char *path)
 {
 	char buf[4096];
@@ -701,30 +684,9 @@ int32_t NET_VsioGetLogicalDriveNumber(void *vsio) { return vsio ? ((Vsio *)vsio)
 int32_t NET_VsioGetPhysicalDriveNumber(void *vsio) { return vsio ? ((Vsio *)vsio)->physical : -1; }
 BOOL NET_VsioGetIsFloppy(void *vsio) { (void)vsio; return FALSE; }
 
-/* a sector comes from <drive folder>/<name> when there is one, else an empty boot sector */
-static BOOL read_sector(Vsio *v, const char *name, uint8_t *sector)
-{
-	char path[4200];
-	FILE *fp;
-	if (v == NULL || sector == NULL)
-		return FALSE;
-	memset(sector, 0, 512);
-	sector[510] = 0x55;
-	sector[511] = 0xAA;
-	snprintf(path, sizeof path, "%s/%s", v->path, name);
-	if ((fp = fopen(path, "rb")) != NULL) {
-		if (fread(sector, 1, 512, fp) != 512) {
-			memset(sector, 0, 512);
-			sector[510] = 0x55;
-			sector[511] = 0xAA;
-		}
-		fclose(fp);
-	}
-	return TRUE;
-}
-
-BOOL NET_VsioReadLogicalSector(void *vsio, uint8_t *sector) { return read_sector(vsio, "BOOTSECT.BIN", sector); }
-BOOL NET_VsioReadPhysicalSector(void *vsio, uint8_t *sector) { return read_sector(vsio, "MBR.BIN", sector); }
+/* the sectors come from the drive's folder (drives.h) */
+BOOL NET_VsioReadLogicalSector(void *vsio, uint8_t *sector) { return vsio && read_sector(((Vsio *)vsio)->path, "BOOTSECT.BIN", sector); }
+BOOL NET_VsioReadPhysicalSector(void *vsio, uint8_t *sector) { return vsio && read_sector(((Vsio *)vsio)->path, "MBR.BIN", sector); }
 
 /* the 512 bytes go to <pDir>/DBS<nn>.TPL or MBR<nn>.TPL; 1 on success */
 int32_t NET_writeBSTemplFile(int32_t nDrive, const uint8_t *buffer, uint32_t type, const char *pDir, uint32_t bRescue)

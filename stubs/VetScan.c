@@ -10,6 +10,8 @@
  *   /Log=<file>, /NoLog, /SysClean=<ini>, /NoCancel, /MaxFiles=<n>.
  * - Scans run on a worker thread, detect the files the signatures describe (the EICAR test file) and report
  *   through the callbacks the GUI registered with InitVetScan.
+ * - Boot-sector templates: the engine's folder keeps DBS<nn>.TPL, the boot sector of drive nn (0 is A:) as it
+ *   was recorded; the drives are the folders of stubs/drives.h, the fixed ones those libkernel32.so calls fixed.
  */
 #define _GNU_SOURCE
 #include <ctype.h>
@@ -30,6 +32,7 @@
 
 #define TRUE 1
 #define FALSE 0
+#include "drives.h"
 
 /* typeRunMode, typeOOD, typeRC, typeDisplayOptions (src/VetScan.cs, src/Job.cs) */
 enum { RunGui = 0, RunAuto, RunProgress, RunInvisible, RunExit, RunGuiScanOff };
@@ -1154,11 +1157,70 @@ const char *GetProductShortName(void)
 	return "Vet";
 }
 
+/* whether kernel32 (libkernel32.so beside this library) calls drive n, 'a' + n, fixed */
+static BOOL fixedDrive(int n)
+{
+	static uint32_t (*getDriveType)(const char *);
+	char root[4] = { (char)('a' + n), ':', '\\', 0 };
+	if (!getDriveType) {
+		char path[4200];
+		void *k;
+		snprintf(path, sizeof path, "%slibkernel32.so", libDir());
+		if ((k = dlopen(path, RTLD_NOW)))
+			getDriveType = (uint32_t (*)(const char *))dlsym(k, "GetDriveType");
+	}
+	return getDriveType && getDriveType(root) == 3;	/* DRIVE_FIXED */
+}
+
+static BOOL bootSector(int n, uint8_t *sector)
+{
+	char root[4] = { (char)('a' + n), ':', '\\', 0 }, dir[4096];
+	drive_path(root, dir, sizeof dir);
+	return read_sector(dir, "BOOTSECT.BIN", sector);
+}
+
+static void templatePath(int n, char *path, size_t len)
+{
+	char *dir = engineDir();
+	snprintf(path, len, "%sDBS%02X.TPL", dir, n);
+	free(dir);
+}
+
+/* compares the boot sector of each selected drive with its template and tells the user the results */
 BOOL VerifyDrives(void *hDlg, typeEmergency *e)
 {
-	/* no boot-sector templates are kept: every selected drive is reported without one */
-	e->bitNoTemplate = e->bitSelect;
-	e->bitFailed = 0;
+	static const char *results[] = { "boot sector unchanged", "boot sector changed since its template was recorded",
+		"no boot-sector template recorded", "boot sector not readable" };
+	char text[26 * 64] = "", path[4200];
+	uint8_t sector[512], templ[512];
+	BOOL allUnchanged = TRUE;
+	int n;
+	e->bitNoTemplate = e->bitFailed = 0;
+	for (n = 0; n < 26; n++) {
+		int result;
+		if (!(e->bitSelect & (1 << n)))
+			continue;
+		if (!bootSector(n, sector)) {
+			result = 3;
+			e->bitFailed |= 1 << n;
+		} else {
+			FILE *f;
+			size_t got = 0;
+			templatePath(n, path, sizeof path);
+			if ((f = fopen(path, "rb"))) {
+				got = fread(templ, 1, 512, f);
+				fclose(f);
+			}
+			result = got != 512 ? 2 : memcmp(sector, templ, 512) != 0;
+			if (result == 2)
+				e->bitNoTemplate |= 1 << n;
+		}
+		allUnchanged = allUnchanged && result == 0;
+		snprintf(text + strlen(text), sizeof text - strlen(text), "%c: %s\r\n", 'A' + n, results[result]);
+	}
+	/* MB_OK with MB_ICONINFORMATION (0x40) or MB_ICONEXCLAMATION (0x30) */
+	if (*text && cb.MessageBoxCB)
+		cb.MessageBoxCB(hDlg, text, "Verify Drives", allUnchanged ? 0x40 : 0x30);
 	return TRUE;
 }
 
@@ -1211,9 +1273,27 @@ int RecordTemplates(int driveNo)
 	return 0;
 }
 
+/* records the boot sector of each fixed drive as its template; FALSE when there is none or one fails */
 BOOL RecordSystemTemplates(void *hWnd)
 {
-	return TRUE;
+	char path[4200];
+	uint8_t sector[512];
+	BOOL ok = TRUE, any = FALSE;
+	int n;
+	for (n = 0; n < 26; n++) {
+		FILE *f;
+		if (!fixedDrive(n))
+			continue;
+		any = TRUE;
+		templatePath(n, path, sizeof path);
+		if (!bootSector(n, sector) || !(f = fopen(path, "wb")))
+			ok = FALSE;
+		else {
+			ok = fwrite(sector, 1, 512, f) == 512 && ok;
+			ok = fclose(f) == 0 && ok;
+		}
+	}
+	return ok && any;
 }
 
 void ReBoot(void *hWnd)

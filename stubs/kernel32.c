@@ -3,7 +3,8 @@
  * Covers the functions VetGUI declares: drive type, volume information and free space of a mounted file system,
  * the event, atom and global-memory calls of the DDE path in AutoscanProgress, and the file calls ReferenceDisk
  * uses to write ID.TXT.  Drive-letter paths ("X:\...") are not Linux roots: they are reported as no root
- * directory; CreateFile maps them the way the VetConf stand-in does ($VETCONF_DRIVES/<x>/...).
+ * directory, except C:, which is "/"; CreateFile maps them the way the VetConf stand-in does
+ * ($VETCONF_DRIVES/<x>/...).
  */
 #include <ctype.h>
 #include <dirent.h>
@@ -111,7 +112,7 @@ uint32_t GetDriveType(const char *root)
 	char dir[PATH_MAX], dev[PATH_MAX], type[64];
 
 	if (root == NULL || has_drive_letter(root))
-		return DRIVE_NO_ROOT_DIR;
+		return root != NULL && tolower((unsigned char)root[0]) == 'c' ? DRIVE_FIXED : DRIVE_NO_ROOT_DIR;
 	volume_path(root, dir, sizeof dir);
 	/* The root file system is the machine's own disk, whatever it is mounted as. */
 	if (strcmp(dir, "/") == 0)
