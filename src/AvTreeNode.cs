@@ -62,10 +62,11 @@ namespace VetGUI
 		public void BuildFullPath(StringBuilder buf) {
 			// Cast Parent as a AvTreeNode
 			AvTreeNode treeNode = Parent as AvTreeNode;
-			// A drive text such as "C:" becomes "C:\"; a one-character root such as "/" becomes "/".
+			// A drive text such as "C:" becomes "C:\"; a root without a letter keeps its whole path,
+			// so "/" stays "/" and "/media/disk" becomes "/media/disk/".
 			if (treeNode == null) {
 				// I have no parent - I must be the root
-				buf.Insert(0, (Text.Length < 2 ? "" : Text.Substring(0,2)) + System.IO.Path.DirectorySeparatorChar);
+				buf.Insert(0, (Text.Length > 1 && Text[1] == ':' ? Text.Substring(0,2) : Text.TrimEnd('/')) + System.IO.Path.DirectorySeparatorChar);
 				return;
 			}
 			// I have a parent - insert my name, than call parent's function

@@ -29,8 +29,9 @@ namespace VetGUI
 				DriveType dt = (DriveType)GetDriveType(drives[i]);
 				if (dt == DriveType.Fixed )
 				{
-					// Keeps the letter and colon, so "C:\" becomes "C:".
-					string drive = drives[i].Substring(0, Math.Min(2, drives[i].Length));
+					// Keeps the letter and colon, so "C:\" becomes "C:"; a root without a letter,
+					// such as "/media/disk", stays whole.
+					string drive = drives[i].Length > 1 && drives[i][1] == ':' ? drives[i].Substring(0, 2) : drives[i];
 					string caption = drive;
 					string volName = DriveInfo.GetVolumeName(drives[i]);
 					// A drive with no label gets the bare drive name as its caption, e.g. "C:".
@@ -56,7 +57,7 @@ namespace VetGUI
 				// reading its volume name.
 				if (dt == DriveType.Removeable )
 				{
-					string drive = drives[i].Substring(0, Math.Min(2, drives[i].Length));
+					string drive = drives[i].Length > 1 && drives[i][1] == ':' ? drives[i].Substring(0, 2) : drives[i];
 					DriveInfo di = new DriveInfo(drive, (FLOPPY + " " + drive));
 					driveList.Add (di);
 				}

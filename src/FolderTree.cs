@@ -201,7 +201,7 @@ namespace VetGUI
 				// is read on every rebuild, so RefreshDisplay picks up a changed setting.
 				if (driveType == DriveType.Remote && !showNetworkFilesEnabled)
 					continue;
-				string driveLetter = drives[lcv].Substring(0, Math.Min(2, drives[lcv].Length));
+				string driveLetter = drives[lcv].Length > 1 && drives[lcv][1] == ':' ? drives[lcv].Substring(0, 2) : drives[lcv];
 				string driveLabel = driveLetter;
 				// Volume names are looked up only for drives C: and later, leaving A: and B:
 				// labelled by letter alone.

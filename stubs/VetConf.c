@@ -14,6 +14,7 @@
 #include <string.h>
 #include <strings.h>
 #include <dirent.h>
+#include <ftw.h>
 #include <sys/stat.h>
 #include <unistd.h>
 #include "vetoptions.h"
@@ -587,24 +588,22 @@ static int mkdirs(const char *path)
 	return mkdir(buf, 0755) == 0 || errno == EEXIST ? 0 : -1;
 }
 
-/* "formats" the folder standing for the drive; *drive becomes that folder, and "<folder>\" is made
- * too, since the caller checks new DirectoryInfo(drive + "\") (src/ReferenceDisk.cs:526-529) */
+static int remove_below(const char *path, const struct stat *st, int type, struct FTW *ftw)
+{
+	return ftw->level > 0 && remove(path) != 0 ? -1 : 0;
+}
+
+/* "formats" the drive: what the folder standing for it holds is removed, the folder and *drive stay (the
+ * caller checks new DirectoryInfo(drive + "\"), src/ReferenceDisk.cs:526-529, read as drive + "/" under
+ * MONO_IOMAP=all) */
 BOOL FormatDiskette(uint32_t hWnd, char **drive, uint32_t fmtOptions)
 {
-	char path[4096], slash[4100];
-	char *d;
+	char path[4096];
 	(void)hWnd; (void)fmtOptions;
 	if (drive == NULL || *drive == NULL)
 		return FALSE;
 	drive_path(*drive, path, sizeof path);
-	while (strlen(path) > 1 && path[strlen(path) - 1] == '/')
-		path[strlen(path) - 1] = 0;
-	snprintf(slash, sizeof slash, "%s\\", path);
-	if (mkdirs(path) != 0 || (mkdir(slash, 0755) != 0 && errno != EEXIST) || (d = strdup(path)) == NULL)
-		return FALSE;
-	free(*drive);
-	*drive = d;
-	return TRUE;
+	return nftw(path, remove_below, 16, FTW_DEPTH | FTW_PHYS | FTW_MOUNT) == 0;
 }
 
 /* the Vet directory with a trailing separator */

@@ -4,7 +4,7 @@
  * the event, atom and global-memory calls of the DDE path in AutoscanProgress, and the file calls ReferenceDisk
  * uses to write ID.TXT.  Drive-letter paths ("X:\...") are not Linux roots: they are reported as no root
  * directory, except C:, which is "/"; CreateFile maps them the way the VetConf stand-in does
- * ($VETCONF_DRIVES/<x>/...).
+ * ($VETCONF_DRIVES/<x>/...).  Disks mounted under /media/ and /run/media/ are removable.
  */
 #include <ctype.h>
 #include <dirent.h>
@@ -24,6 +24,7 @@
 
 #define DRIVE_UNKNOWN		0
 #define DRIVE_NO_ROOT_DIR	1
+#define DRIVE_REMOVABLE		2
 #define DRIVE_FIXED		3
 #define DRIVE_REMOTE		4
 #define DRIVE_CDROM		5
@@ -122,6 +123,8 @@ uint32_t GetDriveType(const char *root)
 		struct stat st;
 		return stat(dir, &st) == 0 ? DRIVE_NO_ROOT_DIR : DRIVE_UNKNOWN;
 	}
+	if (strncmp(dir, "/media/", 7) == 0 || strncmp(dir, "/run/media/", 11) == 0)
+		return DRIVE_REMOVABLE;
 	if (strncmp(type, "nfs", 3) == 0 || strcmp(type, "cifs") == 0 || strcmp(type, "smbfs") == 0
 		|| strcmp(type, "smb3") == 0 || strcmp(type, "fuse.sshfs") == 0 || strcmp(type, "9p") == 0)
 		return DRIVE_REMOTE;
