@@ -8,7 +8,10 @@ dotnet build tests/VetGUI.Tests/VetGUI.Tests.csproj -nologo -v:q || { echo "0 pa
 runner="$(ls -d ${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
 export MONO_IOMAP=all
 rm -f "$bin/TestResults.xml"
-timeout 1200 xvfb-run -a -s "-screen 0 1024x768x24" mono "$runner" "$bin/VetGUI.Tests.dll" -noappdomain -parallel none -xml "$bin/TestResults.xml" "$@"
+# As root the tests run in a private mount namespace: the disks they mount under /media/ vanish with the run.
+ns=""
+[ "$(id -u)" = 0 ] && unshare -m true 2>/dev/null && ns="unshare -m"
+timeout 1200 xvfb-run -a -s "-screen 0 1024x768x24" $ns mono "$runner" "$bin/VetGUI.Tests.dll" -noappdomain -parallel none -xml "$bin/TestResults.xml" "$@"
 rc=$?
 python3 - <<'PY'
 import os, xml.etree.ElementTree as ET
