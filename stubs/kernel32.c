@@ -3,7 +3,8 @@
  * Covers the functions VetGUI declares: drive type, volume information and free space of a mounted file system,
  * the event, atom and global-memory calls of the DDE path in AutoscanProgress, and the file calls ReferenceDisk
  * uses to write ID.TXT.  Drive-letter paths ("X:\...") are not Linux roots: they are reported as no root
- * directory; CreateFile maps them the way the VetConf stand-in does ($VETCONF_DRIVES/<x>/...).
+ * directory, except C:, which is "/"; CreateFile maps them the way the VetConf stand-in does
+ * ($VETCONF_DRIVES/<x>/...).  Disks mounted under /media/ and /run/media/ are removable.
  */
 #include <ctype.h>
 #include <dirent.h>
@@ -23,6 +24,7 @@
 
 #define DRIVE_UNKNOWN		0
 #define DRIVE_NO_ROOT_DIR	1
+#define DRIVE_REMOVABLE		2
 #define DRIVE_FIXED		3
 #define DRIVE_REMOTE		4
 #define DRIVE_CDROM		5
@@ -111,7 +113,7 @@ uint32_t GetDriveType(const char *root)
 	char dir[PATH_MAX], dev[PATH_MAX], type[64];
 
 	if (root == NULL || has_drive_letter(root))
-		return DRIVE_NO_ROOT_DIR;
+		return root != NULL && tolower((unsigned char)root[0]) == 'c' ? DRIVE_FIXED : DRIVE_NO_ROOT_DIR;
 	volume_path(root, dir, sizeof dir);
 	/* The root file system is the machine's own disk, whatever it is mounted as. */
 	if (strcmp(dir, "/") == 0)
@@ -121,6 +123,8 @@ uint32_t GetDriveType(const char *root)
 		struct stat st;
 		return stat(dir, &st) == 0 ? DRIVE_NO_ROOT_DIR : DRIVE_UNKNOWN;
 	}
+	if (strncmp(dir, "/media/", 7) == 0 || strncmp(dir, "/run/media/", 11) == 0)
+		return DRIVE_REMOVABLE;
 	if (strncmp(type, "nfs", 3) == 0 || strcmp(type, "cifs") == 0 || strcmp(type, "smbfs") == 0
 		|| strcmp(type, "smb3") == 0 || strcmp(type, "fuse.sshfs") == 0 || strcmp(type, "9p") == 0)
 		return DRIVE_REMOTE;
