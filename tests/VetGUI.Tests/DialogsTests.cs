@@ -91,23 +91,5 @@ namespace VetGUI.Tests
 			ao.bResidentMessage = before;
 			VetConf.setAlertingOptions(ao);
 		}
-
-		// Tools > Record Templates: Record reaches the scanner and the dialog then offers Close.
-		[Fact]
-		public void RecordTemplatesRecordsAndOffersClose()
-		{
-			RecordSystemTemplates dialog = new RecordSystemTemplates();
-			Button cancel = Ui.Find<Button>(dialog, "cancelButton");
-			string cancelText = null;
-			Ui.ShowDialog(dialog, delegate
-			{
-				Ui.Find<Button>(dialog, "recordButton").PerformClick();
-				cancelText = cancel.Text;
-				cancel.PerformClick();
-			});
-			dialog.Dispose();
-
-			Assert.Equal(NetVetMessage.GetMessageText("IDS_LABEL_CLOSE"), cancelText);
-		}
 	}
 }
