@@ -1,21 +1,16 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace VetGUI
 {
 	/// <summary>
 	/// Warns, for the scanner, that the virus definitions are out of date or missing. The user can
-	/// start AutoDownload, change the reminder settings or close the warning.
+	/// read its help or close it.
 	/// </summary>
 	public class OutOfDateWarning : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Label message;
-		private System.Windows.Forms.Button autoDownloadButton;
-		private System.Windows.Forms.Button optionsButton;
 		private System.Windows.Forms.Button closeButton;
 		private System.Windows.Forms.Button helpButton;
 		/// <summary>
@@ -102,9 +97,6 @@ namespace VetGUI
 				text += NetVetMessage.GetMessageText("ZERO_DAT_FILE");
 			}
 			message.Text = text;
-
-			// AutoDownload is offered only where it is enabled, as on the Tools menu.
-			autoDownloadButton.Enabled = VetConf.getVetOptions().Report.bEnableActive;
 		}
 
 		/// <summary>
@@ -130,8 +122,6 @@ namespace VetGUI
 		private void InitializeComponent()
 		{
 			this.message = new System.Windows.Forms.Label();
-			this.autoDownloadButton = new System.Windows.Forms.Button();
-			this.optionsButton = new System.Windows.Forms.Button();
 			this.closeButton = new System.Windows.Forms.Button();
 			this.helpButton = new System.Windows.Forms.Button();
 			this.SuspendLayout();
@@ -143,24 +133,6 @@ namespace VetGUI
 			this.message.Size = new System.Drawing.Size(344, 96);
 			this.message.TabIndex = 0;
 			this.message.Text = "";
-			// 
-			// autoDownloadButton
-			// 
-			this.autoDownloadButton.Location = new System.Drawing.Point(12, 120);
-			this.autoDownloadButton.Name = "autoDownloadButton";
-			this.autoDownloadButton.Size = new System.Drawing.Size(84, 23);
-			this.autoDownloadButton.TabIndex = 1;
-			this.autoDownloadButton.Text = "&AutoDownload";
-			this.autoDownloadButton.Click += new System.EventHandler(this.autoDownloadButton_Click);
-			// 
-			// optionsButton
-			// 
-			this.optionsButton.Location = new System.Drawing.Point(102, 120);
-			this.optionsButton.Name = "optionsButton";
-			this.optionsButton.Size = new System.Drawing.Size(84, 23);
-			this.optionsButton.TabIndex = 2;
-			this.optionsButton.Text = "&Options...";
-			this.optionsButton.Click += new System.EventHandler(this.optionsButton_Click);
 			// 
 			// closeButton
 			// 
@@ -188,8 +160,6 @@ namespace VetGUI
 			this.ClientSize = new System.Drawing.Size(368, 155);
 			this.Controls.Add(this.helpButton);
 			this.Controls.Add(this.closeButton);
-			this.Controls.Add(this.optionsButton);
-			this.Controls.Add(this.autoDownloadButton);
 			this.Controls.Add(this.message);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
@@ -202,29 +172,6 @@ namespace VetGUI
 
 		}
 		#endregion
-
-		private void autoDownloadButton_Click(object sender, System.EventArgs e)
-		{
-			// Helper tools are looked up in the directory of this assembly's first module.
-			String strAutoDown = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\AutoDown.exe";
-			try
-			{
-				Process.Start(strAutoDown);
-				this.DialogResult = DialogResult.OK;
-			}
-			catch (Exception ex)
-			{
-				MessageBox.Show(this, NetVetMessage.GetMessageText("EXECUTE_ERROR") + strAutoDown + "\n" + ex.Message, NetVetMessage.GetMessageText("IDS_TITLE_ERROR"));
-			}
-		}
-
-		private void optionsButton_Click(object sender, System.EventArgs e)
-		{
-			ScheduleOptions scheduleOptionsDialog = new ScheduleOptions();
-			scheduleOptionsDialog.SetCurrentValues();
-			scheduleOptionsDialog.ShowDialog(this);
-			scheduleOptionsDialog.Dispose();
-		}
 
 		private void helpButton_Click(object sender, System.EventArgs e)
 		{

@@ -4,7 +4,9 @@
  *
  * - The engine's folder is $VETSCAN_HOME, else the folder of libVetScan.so. Its signature data file
  *   vetsig.dat (stubs/data/vetsig.dat) gives the data version, date and signatures; without it the
- *   scanner does not start and ExamineUpdate answers OOD_ZERO_DAT.
+ *   scanner does not start and ExamineUpdate answers OOD_ZERO_DAT. Data older than Report.numObsoleteDays
+ *   days is out of date: the GUI's ShowOutOfDate warns once when the main window starts, unless
+ *   Report.bSuppressOutOfDate is set.
  * - The option blocks are the ones libVetConf.so serves (GetAllOptions(0)), so engine and GUI share them.
  * - Command line: paths and /AllLocalDisks, /Display=Full|None|Progress|Notify|Hidden, /Exit, /? or /Help,
  *   /Log=<file>, /NoLog, /SysClean=<ini>, /NoCancel, /MaxFiles=<n>.
@@ -118,6 +120,7 @@ static int nSigs;
 
 BOOL IsScanning(void);
 void SetLogPath(const char *path);
+uint32_t ExamineUpdate(void);
 
 /* ---- helpers ---- */
 
@@ -446,6 +449,9 @@ uint32_t DecideRunMode(const char *cmdLine, BOOL bCheckDate)
 	freeJob(job);
 	if (!bCheckDate)
 		return mode == RunGui ? RunGuiScanOff : RunExit;
+	/* the program starts its main window: the warning about out-of-date data, once */
+	if (mode == RunGui && cb.ShowOutOfDate && ExamineUpdate() == OOD_OBSELETE)
+		cb.ShowOutOfDate(OOD_OBSELETE);
 	return mode;
 }
 
@@ -944,13 +950,19 @@ void Shutdown_File_Scanner(void)
 	pthread_mutex_unlock(&lock);
 }
 
+/* no data, or data more than Report.numObsoleteDays days old while the reminder is on, or current */
 uint32_t ExamineUpdate(void)
 {
-	return dataLoaded ? OOD_NONE : OOD_ZERO_DAT;
-}
-
-uint32_t OutOfDate(const char *date)
-{
+	const typeVOpt_Report *report = &GetGlobalVetOptions()->vet->Report;
+	struct tm tm;
+	if (!dataLoaded)
+		return OOD_ZERO_DAT;
+	memset(&tm, 0, sizeof tm);
+	tm.tm_year = dataYear - 1900;
+	tm.tm_mon = dataMonth - 1;
+	tm.tm_mday = dataDay;
+	if (!report->bSuppressOutOfDate && (time(NULL) - timegm(&tm)) / 86400 > report->numObsoleteDays)
+		return OOD_OBSELETE;
 	return OOD_NONE;
 }
 

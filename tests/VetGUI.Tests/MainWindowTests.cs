@@ -149,6 +149,8 @@ namespace VetGUI.Tests
 		{
 			string confDir = Path.Combine(folder, "conf");
 			Directory.CreateDirectory(confDir);
+			// the shipped data may be older than the reminder allows: no out-of-date warning at start
+			File.WriteAllText(Path.Combine(confDir, "vetconf.ini"), "Vet.Report.bSuppressOutOfDate=1\n");
 			ProcessStartInfo psi = new ProcessStartInfo("mono", "VetGUI.exe /Display=Full /Exit /NoLog \"" + folder + "\"");
 			psi.WorkingDirectory = Path.GetDirectoryName(typeof(AvApp).Assembly.Location);
 			psi.UseShellExecute = false;
