@@ -79,7 +79,6 @@ typedef void (*procEnumFloppySize)(void *ctx, const char *name, uint32_t code);
 typedef struct Job {
 	char **paths;
 	int nPaths, capPaths;
-	BOOL bPathsAdded;		/* AddPathToJob was used: a DDE client may add more */
 	BOOL bScanAllLocalDisks, bPrintHelp, bExit, bAllowCancellation, bWriteLog, bDisplaySet;
 	uint32_t DisplayLevel;
 	int MaxFiles;
@@ -477,7 +476,6 @@ void AddPathToJob(Job *job, const char *path)
 		return;
 	pthread_mutex_lock(&lock);
 	addPath(job, path);
-	job->bPathsAdded = TRUE;
 	pthread_mutex_unlock(&lock);
 }
 
@@ -711,13 +709,11 @@ static char *nextPath(Scan *s, int *next)
 {
 	char *path = NULL;
 	for (;;) {
-		BOOL added;
 		pthread_mutex_lock(&lock);
 		if (*next < s->job->nPaths)
 			path = dupstr(s->job->paths[(*next)++]);
-		added = s->job->bPathsAdded;
 		pthread_mutex_unlock(&lock);
-		if (path || bAbort || s->mode != RunProgress || !added || !cb.WaitForMorePaths || !cb.WaitForMorePaths())
+		if (path || bAbort || s->mode != RunProgress || !cb.WaitForMorePaths || !cb.WaitForMorePaths())
 			return path;
 	}
 }

@@ -1,7 +1,8 @@
 /*
  * Stand-in for kernel32.dll (built as libkernel32.so; App.config's dllmap sends every kernel32.dll import here).
  * Covers the functions VetGUI declares: drive type, volume information and free space of a mounted file system,
- * the event, atom and global-memory calls of the DDE path in AutoscanProgress, and the file calls ReferenceDisk
+ * the event, atom and global-memory calls of the DDE path in AutoscanProgress (GlobalAlloc and GlobalFree for the
+ * DDE client, the shell extension, that hands it paths), and the file calls ReferenceDisk
  * uses to write ID.TXT.  Drive-letter paths ("X:\...") are not Linux roots: they are reported as no root
  * directory; CreateFile maps them the way the VetConf stand-in does ($VETCONF_DRIVES/<x>/...).
  */
@@ -390,15 +391,84 @@ int16_t GlobalGetAtomName(int16_t atom, char *buf, int32_t n)
 	return len;
 }
 
-/* There is no global memory on this side: no GlobalAlloc is imported, and a DDE lParam never arrives. */
+/*
+ * Global memory as a DDE client allocates it (movable): a handle, GMEM_BASE + index like the events' handles so
+ * that it passes PostMessage's 32-bit lParam; GlobalLock gives its memory and counts the lock, GlobalUnlock
+ * counts it back (nonzero while still locked), GlobalFree frees it (NULL on success, else the handle).
+ */
+#define GMEM_BASE	0x50000000u
+#define GMEM_ZEROINIT	0x0040u
+#define MAX_BLOCKS	64
+
+static struct
+{
+	void *mem;
+	int locks;
+} blocks[MAX_BLOCKS];
+static pthread_mutex_t memLock = PTHREAD_MUTEX_INITIALIZER;
+
+static int block_of(void *h)
+{
+	uint32_t i = (uint32_t)(uintptr_t)h - GMEM_BASE;
+	return (uintptr_t)h >= GMEM_BASE && i < MAX_BLOCKS && blocks[i].mem != NULL ? (int)i : -1;
+}
+
+void *GlobalAlloc(uint32_t flags, size_t bytes)
+{
+	int i;
+	void *h = NULL;
+
+	pthread_mutex_lock(&memLock);
+	for (i = 0; i < MAX_BLOCKS && blocks[i].mem != NULL; i++)
+		;
+	if (i < MAX_BLOCKS && (blocks[i].mem = (flags & GMEM_ZEROINIT) ? calloc(1, bytes) : malloc(bytes)) != NULL)
+	{
+		blocks[i].locks = 0;
+		h = (void *)(uintptr_t)(GMEM_BASE + i);
+	}
+	pthread_mutex_unlock(&memLock);
+	return h;
+}
+
 void *GlobalLock(void *h)
 {
-	return NULL;
+	int i;
+	void *p = NULL;
+
+	pthread_mutex_lock(&memLock);
+	if ((i = block_of(h)) >= 0)
+	{
+		blocks[i].locks++;
+		p = blocks[i].mem;
+	}
+	pthread_mutex_unlock(&memLock);
+	return p;
 }
 
 int GlobalUnlock(void *h)
 {
-	return 1;
+	int i, locked = 0;
+
+	pthread_mutex_lock(&memLock);
+	if ((i = block_of(h)) >= 0 && blocks[i].locks > 0)
+		locked = --blocks[i].locks > 0;
+	pthread_mutex_unlock(&memLock);
+	return locked;
+}
+
+void *GlobalFree(void *h)
+{
+	int i;
+
+	pthread_mutex_lock(&memLock);
+	if ((i = block_of(h)) >= 0)
+	{
+		free(blocks[i].mem);
+		blocks[i].mem = NULL;
+		h = NULL;
+	}
+	pthread_mutex_unlock(&memLock);
+	return h;
 }
 
 uint32_t CreateFile(const char *name, uint32_t access, uint32_t share, uint32_t sa, uint32_t disp, uint32_t flags,
