@@ -11,7 +11,8 @@
  * - Command line: paths and /AllLocalDisks, /Display=Full|None|Progress|Notify|Hidden, /Exit, /? or /Help,
  *   /Log=<file>, /NoLog, /SysClean=<ini>, /NoCancel, /MaxFiles=<n>.
  * - Scans run on a worker thread, detect the files the signatures describe (the EICAR test file) and report
- *   through the callbacks the GUI registered with InitVetScan.
+ *   through the callbacks the GUI registered with InitVetScan; report lines go on in batches, no faster than the
+ *   window shows them, so it stays responsive.
  */
 #define _GNU_SOURCE
 #include <ctype.h>
@@ -105,6 +106,8 @@ static BOOL scanning, bWorker;
 static volatile BOOL bAbort, bUserAbort;
 static pthread_t worker;
 static pthread_t uiThread;		/* the thread that began the scan: P, the progress window's */
+static clockid_t uiClock;		/* its CPU-time clock, when bUiClock */
+static BOOL bUiClock;
 static unsigned long uiCalls;		/* its IsScanning calls: P, one per WM_OUTPUTTEXT handled */
 static Job *ownedJobs;			/* jobs given to BeginJob/ScanPathArray, freed by FreeVetScan */
 static uint8_t returnCode;
@@ -512,22 +515,72 @@ typedef struct {
 	unsigned long scanned, infected, noAccess;
 	dev_t rootDev;			/* /AllLocalDisks stays on this file system */
 	BOOL oneFileSystem;
-	struct timespec lastStatus;
+	struct timespec lastStatus, lastReport;
+	char *batch;			/* report lines not passed on yet */
+	size_t batchLen, batchCap, batchLines;
 } Scan;
 
-/* one report line to the report window (GUI) or the progress log (P), and to the log file */
+#define BATCH_LINES 200		/* a window shows a batch of report lines in well under a second */
+
+/* TRUE when forced or 200 ms after the time kept in *last, which then becomes now */
+static BOOL due(struct timespec *last, BOOL force)
+{
+	struct timespec now;
+	clock_gettime(CLOCK_MONOTONIC, &now);
+	if (!force && (now.tv_sec - last->tv_sec) * 1000 + (now.tv_nsec - last->tv_nsec) / 1000000 < 200)
+		return FALSE;
+	*last = now;
+	return TRUE;
+}
+
+/* the window's thread (the one that began the scan) is still at work: it ran for more than half of 10 ms */
+static BOOL windowBusy(void)
+{
+	struct timespec a, b;
+	if (!bUiClock || clock_gettime(uiClock, &a) != 0)
+		return FALSE;
+	usleep(10000);
+	return clock_gettime(uiClock, &b) == 0 && (b.tv_sec - a.tv_sec) * 1000000000L + b.tv_nsec - a.tv_nsec > 5000000L;
+}
+
+/*
+ * The batched report lines to the report window (GUI) or the progress log (P): every 200 ms or BATCH_LINES
+ * lines. Its text box takes about a millisecond a line, so while the window is still showing the last batch the
+ * scan waits: the window keeps up and handles Stop between batches.
+ */
+static void flushReport(Scan *s, BOOL force)
+{
+	void (*output)(const char *) = s->mode == RunGui ? cb.OutputToReport
+		: s->mode == RunProgress ? cb.OutputToLogDisplay : NULL;
+	if (!s->batchLen || !(force || s->batchLines >= BATCH_LINES || due(&s->lastReport, FALSE)))
+		return;
+	while (output && !force && !bAbort && windowBusy())
+		;
+	due(&s->lastReport, TRUE);
+	if (output)
+		output(s->batch);
+	s->batchLen = s->batchLines = 0;
+}
+
+/* one report line to the batch and to the log file */
 static void reportLine(Scan *s, const char *fmt, ...)
 {
 	char line[4400];
+	size_t n;
 	va_list ap;
 	va_start(ap, fmt);
 	vsnprintf(line, sizeof line - 2, fmt, ap);
 	va_end(ap);
 	strcat(line, "\r\n");
-	if (s->mode == RunGui && cb.OutputToReport)
-		cb.OutputToReport(line);
-	else if (s->mode == RunProgress && cb.OutputToLogDisplay)
-		cb.OutputToLogDisplay(line);
+	n = strlen(line);
+	if (s->batchLen + n >= s->batchCap) {
+		s->batchCap = 2 * (s->batchLen + n + 1);
+		s->batch = realloc(s->batch, s->batchCap);
+	}
+	memcpy(s->batch + s->batchLen, line, n + 1);
+	s->batchLen += n;
+	s->batchLines++;
+	flushReport(s, FALSE);
 	if (s->log && !s->logFull) {
 		if (s->job->bLimitLog && s->job->maxLogSize && ftell(s->log) + strlen(line) > s->job->maxLogSize)
 			s->logFull = TRUE;
@@ -538,14 +591,9 @@ static void reportLine(Scan *s, const char *fmt, ...)
 
 static void statusBar(Scan *s, const char *file, BOOL force)
 {
-	struct timespec now;
 	char text[64];
-	if (s->mode != RunGui || !cb.UpdateStatusBar)
+	if (s->mode != RunGui || !cb.UpdateStatusBar || !due(&s->lastStatus, force))
 		return;
-	clock_gettime(CLOCK_MONOTONIC, &now);
-	if (!force && (now.tv_sec - s->lastStatus.tv_sec) * 1000 + (now.tv_nsec - s->lastStatus.tv_nsec) / 1000000 < 200)
-		return;
-	s->lastStatus = now;
 	if (file)
 		cb.UpdateStatusBar(file, 0, 0);
 	snprintf(text, sizeof text, "Scanned: %lu", s->scanned);
@@ -642,6 +690,7 @@ static void scanFile(Scan *s, const char *path)
 		s->infected++;
 		addReturnCode(VRC_FILE_VIRUS);
 		reportLine(s, "%s  infected: %s", path, virus);
+		flushReport(s, TRUE);
 		alertUser(s);
 	}
 	else if (s->job->ReportType == VET_Report_All)
@@ -771,6 +820,8 @@ static void *scanThread(void *arg)
 	aborted = bAbort;
 	if (aborted)
 		reportLine(&s, "Scan aborted by user");
+	flushReport(&s, TRUE);
+	free(s.batch);
 	if (aborted && bUserAbort)
 		addReturnCode(VRC_USER_QUIT);
 	if (s.log) {
@@ -820,6 +871,7 @@ static BOOL startJob(Job *job)
 	scanning = TRUE;
 	bAbort = bUserAbort = FALSE;
 	uiThread = pthread_self();
+	bUiClock = pthread_getcpuclockid(uiThread, &uiClock) == 0;
 	pthread_mutex_unlock(&lock);
 	if (bWorker)
 		pthread_join(worker, NULL);
