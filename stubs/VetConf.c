@@ -254,6 +254,7 @@ static void set_defaults(int b, void *p)
 		free(v->Report.nameLog);
 		v->Report.nameLog = strdup("vetlog.txt");
 		v->Report.maxLogSize = 1024 * 1024;
+		v->Report.bEnableActive = TRUE;
 		v->Report.useProxy = VET_Auto;
 		v->Report.portProxyServerHttp = 80;
 		v->Report.portProxyServerFtp = 21;
