@@ -1,7 +1,7 @@
 /*
  * Stand-in for VetConf.dll, the native options library (imports in src/VetConf.cs and
- * src/ReferenceDisk.cs), built as libVetConf.so beside VetGUI.exe. Written from the callers
- * (design/vetconf.md): it keeps the five option blocks, stores them in a plain text file
+ * src/ReferenceDisk.cs), built as libVetConf.so beside VetGUI.exe. Written from the callers: it
+ * keeps the five option blocks, stores them in a plain text file
  * vetconf.ini ("Block.Field=value") in $VETCONF_DIR, else in the folder of libVetConf.so, and
  * answers for an NT-class system. The reference-disk functions work on folders standing for
  * the drives: "X:\rest" is $VETCONF_DRIVES/x/rest (else the folder "X:" in the working directory).
@@ -21,47 +21,47 @@
 #define TRUE 1
 #define FALSE 0
 
-/* field descriptions: how each block is copied, freed, compared and stored */
+/* field descriptions: how each block is copied, freed and stored */
 enum { T_B, T_I, T_D, T_S, T_M };	/* BOOL, 32-bit int, double, char*, multi-string char* */
-enum { NOSAVE = 1, NOCMP = 2 };
+enum { NOSAVE = 1 };
 typedef struct { const char *name; int type; size_t off; int flags; } Field;
 typedef struct { const char *name; size_t size; const Field *fields; } Block;
 
 #define F(S, n, t, fl) { #n, t, offsetof(S, n), fl }
 #define V(n, t) F(typeVet_Options, n, t, 0)
 static const Field vetFields[] = {
-	F(typeVet_Options, Env.Version, T_I, NOSAVE | NOCMP), F(typeVet_Options, Env.bWin95, T_B, NOSAVE | NOCMP),
-	F(typeVet_Options, Env.bWinNT, T_B, NOSAVE | NOCMP),
+	F(typeVet_Options, Env.Version, T_I, NOSAVE), F(typeVet_Options, Env.bWin95, T_B, NOSAVE),
+	F(typeVet_Options, Env.bWinNT, T_B, NOSAVE),
 	V(Window.Ratio, T_D), V(Window.BrowserRatio, T_D), V(Window.StyleBrowser, T_I), V(Window.bAllIcons, T_B),
 	V(Window.bTreeView, T_B), V(Window.bOptionsPassword, T_B),
 	V(Scan.ScanType, T_I), V(Scan.bRecurse, T_B), V(Scan.bScanArchives, T_B), V(Scan.bSkipRenamed, T_B),
 	V(Scan.bScanAll, T_B), V(Scan.bContextMenu, T_B), V(Scan.bScanNetworkFiles, T_B), V(Scan.bHeuristicScan, T_B),
 	V(Scan.Extensions, T_S), V(Scan.archiveExt, T_S), V(Scan.ConditionList, T_S),
-	F(typeVet_Options, Scan.LastFileScanned, T_S, NOCMP), F(typeVet_Options, Scan.bChanged, T_B, NOSAVE | NOCMP),
+	V(Scan.LastFileScanned, T_S), F(typeVet_Options, Scan.bChanged, T_B, NOSAVE),
 	V(Action.Infected, T_I), V(Action.Uncleanable, T_I), V(Action.bSystemCleaning, T_B), V(Action.bAction, T_B),
-	F(typeVet_Options, Action.bChanged, T_B, NOSAVE | NOCMP),
+	F(typeVet_Options, Action.bChanged, T_B, NOSAVE),
 	V(Report.ReportType, T_I), V(Report.bCumulative, T_B), V(Report.bSuppressOutOfDate, T_B),
 	V(Report.numObsoleteDays, T_I), V(Report.bWriteLog, T_B), V(Report.bLimitLog, T_B), V(Report.nameLog, T_S),
 	V(Report.maxLogSize, T_I), V(Report.bEnableActive, T_B), V(Report.useProxy, T_I),
 	V(Report.nameProxyServerHttp, T_S), V(Report.portProxyServerHttp, T_I), V(Report.nameProxyServerFtp, T_S),
 	V(Report.portProxyServerFtp, T_I), V(Report.bInteractiveUpdate, T_B),
-	F(typeVet_Options, Report.bChanged, T_B, NOSAVE | NOCMP),
+	F(typeVet_Options, Report.bChanged, T_B, NOSAVE),
 	V(Report.bDownloadOOD, T_B), V(Report.bDisplayOOD, T_B), V(Report.bTypeDailyOOD, T_B), V(Report.dwDayOfWeek, T_I),
 	V(Report.bGoOnline, T_B), V(Report.bIfIdle, T_B), V(Report.dwTimeOfDay, T_I), V(Report.dwIntervalOOD, T_I),
 	V(Report.bUseMasterOOD, T_B), V(Report.bUseAutodownOOD, T_B), V(Report.szMasterPathOOD, T_S),
-	F(typeVet_Options, Report.bSendTrayUpdate, T_B, NOCMP), V(Report.bAuthenticate, T_B),
+	V(Report.bSendTrayUpdate, T_B), V(Report.bAuthenticate, T_B),
 	V(Report.szProxyUsername, T_S), V(Report.szProxyPassword, T_S),
 	V(BootSector.BadBSLevel, T_I), V(BootSector.bBSScan, T_B), V(BootSector.bBSLargeIDE, T_B),
-	V(BootSector.bBSReplace, T_B), F(typeVet_Options, BootSector.bChanged, T_B, NOSAVE | NOCMP),
-	V(MemoryScan.bEnabled, T_B), F(typeVet_Options, MemoryScan.bChanged, T_B, NOSAVE | NOCMP),
+	V(BootSector.bBSReplace, T_B), F(typeVet_Options, BootSector.bChanged, T_B, NOSAVE),
+	V(MemoryScan.bEnabled, T_B), F(typeVet_Options, MemoryScan.bChanged, T_B, NOSAVE),
 	V(ScheduledScan.bScanTypeIdle, T_B), V(ScheduledScan.bScanTypeDaily, T_B), V(ScheduledScan.dwDayOfWeek, T_I),
 	V(ScheduledScan.dwTimeOfDay, T_I), V(ScheduledScan.bIfIdle, T_B), V(ScheduledScan.bUseCustomScan, T_B),
-	V(ScheduledScan.szCustomCommand, T_S), F(typeVet_Options, ScheduledScan.bChanged, T_B, NOSAVE | NOCMP),
+	V(ScheduledScan.szCustomCommand, T_S), F(typeVet_Options, ScheduledScan.bChanged, T_B, NOSAVE),
 	V(AdminConsole.bEnableConsole, T_B), V(AdminConsole.szConsoleMachine, T_S), V(AdminConsole.szMasterPath, T_S),
 	V(AdminConsole.bDownload, T_B), V(AdminConsole.bTypeDaily, T_B), V(AdminConsole.dwDayOfWeek, T_I),
 	V(AdminConsole.bGoOnline, T_B), V(AdminConsole.bIfIdle, T_B), V(AdminConsole.dwTimeOfDay, T_I),
-	V(AdminConsole.dwInterval, T_I), F(typeVet_Options, AdminConsole.bChanged, T_B, NOSAVE | NOCMP),
-	F(typeVet_Options, bChanged, T_B, NOSAVE | NOCMP), { NULL }
+	V(AdminConsole.dwInterval, T_I), F(typeVet_Options, AdminConsole.bChanged, T_B, NOSAVE),
+	F(typeVet_Options, bChanged, T_B, NOSAVE), { NULL }
 };
 #define R(n, t) F(typeResident_Options, n, t, 0)
 static const Field residentFields[] = {
@@ -70,14 +70,14 @@ static const Field residentFields[] = {
 	R(bEnableEMailMonitor, T_B), R(bScanNetworkFiles, T_B), R(bHeuristicScan, T_B), R(bScanAllFiles, T_B),
 	R(bDisableCleanup, T_B), R(bWriteLog, T_B), R(nameResidentLog, T_S), R(Extensions, T_S), R(ConditionList, T_M),
 	R(bKeepConditionList, T_B), R(delayPipe, T_I), R(dwPortPOP, T_I), R(dwPortSMTP, T_I),
-	F(typeResident_Options, bChanged, T_B, NOSAVE | NOCMP), { NULL }
+	F(typeResident_Options, bChanged, T_B, NOSAVE), { NULL }
 };
 #define A(n, t) F(typeAlerting_Options, n, t, 0)
 static const Field alertingFields[] = {
 	A(bDemandEmail, T_B), A(bResidentEmail, T_B), A(bErrorEmail, T_B), A(bResidentMessage, T_B), A(mailServer, T_S),
 	A(mailFrom, T_S), A(mailTo, T_S), A(mailSubject, T_S),
-	F(typeAlerting_Options, bResidentMsgChanged9x, T_B, NOCMP), F(typeAlerting_Options, bResidentChanged, T_B, NOCMP),
-	F(typeAlerting_Options, bChanged, T_B, NOSAVE | NOCMP), { NULL }
+	A(bResidentMsgChanged9x, T_B), A(bResidentChanged, T_B),
+	F(typeAlerting_Options, bChanged, T_B, NOSAVE), { NULL }
 };
 #define S(n, t) F(typeSetup_Options, n, t, 0)
 static const Field setupFields[] = {
@@ -89,7 +89,7 @@ static const Field setupFields[] = {
 	S(ProductInfoFile, T_S), S(CleanUpAutoexec, T_I), S(CleanUpDosVet, T_I), S(bVetOnDesktop, T_B),
 	S(bVetOnTaskbar, T_B), S(bShowSplashScreen, T_B), S(bEnableScheduler, T_B), S(bDisplayReadMe, T_B),
 	S(bDisplayReadMeAuto, T_B), S(bScanHD, T_B), S(bScanAllowCancel, T_B),
-	F(typeSetup_Options, bChanged, T_B, NOSAVE | NOCMP), S(bRegisterOnLine, T_B), S(bRunAutodown, T_B),
+	F(typeSetup_Options, bChanged, T_B, NOSAVE), S(bRegisterOnLine, T_B), S(bRunAutodown, T_B),
 	S(productKey, T_S), S(AutodownPassword, T_S), S(dwMasterType, T_I), S(szEZInstallDate, T_S),
 	S(bFreshInstall, T_B), S(iUpdateFromMaster, T_I), { NULL }
 };
@@ -168,38 +168,6 @@ static void copy_block(int b, void *dest, const void *src)
 		if (f->type == T_S || f->type == T_M)
 			*AT(dest, f, char *) = d;
 	}
-}
-
-static BOOL compare_block(int b, const void *x, const void *y)
-{
-	const Field *f;
-	if (x == NULL || y == NULL)
-		return x != y;
-	for (f = blocks[b].fields; f->name; f++) {
-		if (f->flags & NOCMP)
-			continue;
-		if (f->type == T_B) {
-			if (!*AT(x, f, BOOL) != !*AT(y, f, BOOL))
-				return TRUE;
-		} else if (f->type == T_I) {
-			if (*AT(x, f, int32_t) != *AT(y, f, int32_t))
-				return TRUE;
-		} else if (f->type == T_D) {
-			if (*AT(x, f, double) != *AT(y, f, double))
-				return TRUE;
-		} else {
-			const char *s = *AT(x, f, const char *), *t = *AT(y, f, const char *);
-			if (f->type == T_S) {
-				if (strcmp(s ? s : "", t ? t : ""))
-					return TRUE;
-			} else {
-				size_t ls = s ? msz_len(s) : 2, lt = t ? msz_len(t) : 2;
-				if (ls != lt || (ls > 2 && memcmp(s, t, ls)))
-					return TRUE;
-			}
-		}
-	}
-	return FALSE;
 }
 
 /* folder of this library, found with dladdr */
@@ -462,11 +430,6 @@ static void *alloc_block(int b)
 	return p;
 }
 
-void FixStartUpCommand(char **startUpCommand)
-{
-	(void)startUpCommand;
-}
-
 void SetVetOptions(typeVet_Options *p) { set_block(B_VET, p); }
 void SetResidentOptions(typeResident_Options *p) { set_block(B_RESIDENT, p); }
 void SetAlertingOptions(typeAlerting_Options *p) { set_block(B_ALERTING, p); }
@@ -486,36 +449,11 @@ typeAll_Options *GetAllOptions(uint32_t configType)
 	return &all;
 }
 
-BOOL Compare_VetOptions(const typeVet_Options *a, const typeVet_Options *b) { return compare_block(B_VET, a, b); }
-BOOL Compare_ResidentOptions(const typeResident_Options *a, const typeResident_Options *b) { return compare_block(B_RESIDENT, a, b); }
-BOOL Compare_AlertingOptions(const typeAlerting_Options *a, const typeAlerting_Options *b) { return compare_block(B_ALERTING, a, b); }
-BOOL Compare_SetupOptions(const typeSetup_Options *a, const typeSetup_Options *b) { return compare_block(B_SETUP, a, b); }
-BOOL Compare_AutoOptions(const typeAuto_Options *a, const typeAuto_Options *b) { return compare_block(B_AUTO, a, b); }
-
-BOOL Compare_AllOptions(const typeAll_Options *a, const typeAll_Options *b)
-{
-	BOOL differ = FALSE;
-	int i;
-	if (a == NULL || b == NULL)
-		return a != b;
-	for (i = 0; i < NBLOCKS; i++)
-		differ |= compare_block(i, ((void *const *)a)[i], ((void *const *)b)[i]);
-	return differ;
-}
-
 void Destroy_VetOptions(typeVet_Options *p) { destroy_block(B_VET, p); }
 void Destroy_ResidentOptions(typeResident_Options *p) { destroy_block(B_RESIDENT, p); }
 void Destroy_AlertingOptions(typeAlerting_Options *p) { destroy_block(B_ALERTING, p); }
 void Destroy_SetupOptions(typeSetup_Options *p) { destroy_block(B_SETUP, p); }
 void Destroy_AutoOptions(typeAuto_Options *p) { destroy_block(B_AUTO, p); }
-
-void Destroy_AllOptions(typeAll_Options *p)
-{
-	int i;
-	if (p)
-		for (i = 0; i < NBLOCKS; i++)
-			destroy_block(i, ((void **)p)[i]);
-}
 
 BOOL Copy_VetOptions(typeVet_Options *dest, const typeVet_Options *src) { return copy_into(B_VET, dest, src); }
 BOOL Copy_ResidentOptions(typeResident_Options *dest, const typeResident_Options *src) { return copy_into(B_RESIDENT, dest, src); }
@@ -523,24 +461,9 @@ BOOL Copy_AlertingOptions(typeAlerting_Options *dest, const typeAlerting_Options
 BOOL Copy_SetupOptions(typeSetup_Options *dest, const typeSetup_Options *src) { return copy_into(B_SETUP, dest, src); }
 BOOL Copy_AutoOptions(typeAuto_Options *dest, const typeAuto_Options *src) { return copy_into(B_AUTO, dest, src); }
 
-BOOL Copy_AllOptions(typeAll_Options *dest, const typeAll_Options *src)
-{
-	int i;
-	if (dest == NULL || src == NULL)
-		return FALSE;
-	for (i = 0; i < NBLOCKS; i++)
-		if (!copy_into(i, ((void **)dest)[i], ((void *const *)src)[i]))
-			return FALSE;
-	return TRUE;
-}
-
 typeVet_Options *AllocVetOptions(void) { return alloc_block(B_VET); }
-typeAlerting_Options *AllocAlertingOptions(void) { return alloc_block(B_ALERTING); }
-typeResident_Options *AllocResidentOptions(void) { return alloc_block(B_RESIDENT); }
-typeSetup_Options *AllocSetupOptions(void) { return alloc_block(B_SETUP); }
-typeAuto_Options *AllocAutoOptions(void) { return alloc_block(B_AUTO); }
 
-/* persist the given blocks, then clear every change flag (design/vetconf.md 4.8) */
+/* persist the given blocks, then clear every change flag */
 BOOL UpdateSystem(typeAll_Options *allOptions, typeAll_Options *oldOptions, BOOL bForce,
 	uint32_t hWndParent, const char *pszGroupName)
 {
@@ -744,39 +667,4 @@ int32_t NET_writeBSTemplFile(int32_t nDrive, const uint8_t *buffer, uint32_t typ
 	ok = fwrite(buffer, 1, 512, fp) == 512;
 	ok = fclose(fp) == 0 && ok;
 	return ok ? 1 : 0;
-}
-
-/* the disk steps of the managed routine (src/ReferenceDisk.cs:609-900) into *pDestDir */
-BOOL writeReferenceDisk(uint32_t hWnd, char **pDestDir, char **pVetDir, char **buffUserID)
-{
-	char vetDir[4096], dest[4096], idPath[4200];
-	uint8_t sector[512];
-	void *vsio;
-	FILE *fp;
-	BOOL ok = TRUE;
-	(void)hWnd;
-	if (pDestDir == NULL || *pDestDir == NULL)
-		return FALSE;
-	if (pVetDir && *pVetDir && **pVetDir)
-		snprintf(vetDir, sizeof vetDir, "%s", *pVetDir);
-	else
-		ObtainVETPath(vetDir, sizeof vetDir);
-	drive_path(*pDestDir, dest, sizeof dest);
-	if (mkdirs(dest) != 0)
-		return FALSE;
-	if (NET_VsioOpenDrive("c:\\", &vsio, vetDir) == 0) {
-		int logical = NET_VsioGetLogicalDriveNumber(vsio), physical = NET_VsioGetPhysicalDriveNumber(vsio);
-		ok = NET_VsioReadLogicalSector(vsio, sector) && NET_writeBSTemplFile(logical, sector, BS_DBS, *pDestDir, 0) == 1;
-		ok = ok && NET_VsioReadPhysicalSector(vsio, sector) && NET_writeBSTemplFile(physical, sector, BS_MBR, *pDestDir, 0) == 1;
-		NET_VsioCloseDrive(vsio);
-	}
-	snprintf(idPath, sizeof idPath, "%s/ID.TXT", dest);
-	if ((fp = fopen(idPath, "w")) == NULL)
-		return FALSE;
-	fprintf(fp, "%s\r\nProductPath=%s", buffUserID && *buffUserID ? *buffUserID : "", vetDir);
-	ok = fclose(fp) == 0 && ok;
-	ok = CopyVETFile("RESCUE.EXE", vetDir, "RESCUE.EXE", *pDestDir) && ok;
-	ok = CopyVETFile("RESCUE.TXT", vetDir, "README.TXT", *pDestDir) && ok;
-	ok = CopyVETFile("BOOT.DAT", vetDir, "BOOT.DAT", *pDestDir) && ok;
-	return ok;
 }

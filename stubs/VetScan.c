@@ -1,6 +1,6 @@
 /*
  * VetScan.c - stand-in for VetScan.dll, the anti-virus scanning engine of VetGUI (imports in src/VetScan.cs
- * and src/Job.cs), built into libVetScan.so. Written from the callers (shared design note vetscan.md).
+ * and src/Job.cs), built into libVetScan.so. Written from the callers.
  *
  * - The engine's folder is $VETSCAN_HOME, else the folder of libVetScan.so. Its signature data file
  *   vetsig.dat (stubs/data/vetsig.dat) gives the data version, date and signatures; without it the
@@ -1174,11 +1174,12 @@ void PrintCmdHelp(void)
 		cb.OutputToReport(help);
 }
 
+/* this engine has no system cleaning: the log says that none was carried out */
 void ForceSysClean(const char *iniFile, const char *logFile)
 {
 	FILE *f = logFile ? fopen(logFile, "a") : NULL;
 	if (f) {
-		fprintf(f, "System clean (%s): nothing to clean\r\n", iniFile ? iniFile : "");
+		fprintf(f, "System clean (%s): not carried out, the engine has no system cleaning\r\n", iniFile ? iniFile : "");
 		fclose(f);
 	}
 }
@@ -1207,11 +1208,6 @@ BOOL getStatusISafeIfClient(uint32_t *pState)
 uint32_t GetProductId(void)
 {
 	return 2;	/* not the plain product (1): the About box runs its licence check */
-}
-
-const char *GetProductShortName(void)
-{
-	return "Vet";
 }
 
 BOOL VerifyDrives(void *hDlg, typeEmergency *e)
@@ -1266,11 +1262,6 @@ void enumFloppySize(void *ctx, procEnumFloppySize proc)
 		proc(ctx, sizes[i].name, sizes[i].code);
 }
 
-int RecordTemplates(int driveNo)
-{
-	return 0;
-}
-
 BOOL RecordSystemTemplates(void *hWnd)
 {
 	return TRUE;
@@ -1279,13 +1270,4 @@ BOOL RecordSystemTemplates(void *hWnd)
 void ReBoot(void *hWnd)
 {
 	/* never reboots */
-}
-
-void SetHwndFrame(void *hwnd)
-{
-}
-
-void *GetHWndVetScanner(void)
-{
-	return NULL;
 }

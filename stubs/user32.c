@@ -134,11 +134,6 @@ int EnableMenuItem(void *hmenu, uint32_t id, uint32_t flags)
 	return -1;
 }
 
-int GetMenuItemCount(void *hmenu)
-{
-	return -1;
-}
-
 int LockWindowUpdate(void *hwnd)
 {
 	return 1;

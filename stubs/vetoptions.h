@@ -289,7 +289,7 @@ typedef struct {
 	typeAuto_Options *autoPrompt;
 } typeAll_Options;
 
-/* sizes and offsets as Mono's Marshal.SizeOf/OffsetOf give them (design/vetconf.md section 3) */
+/* sizes and offsets as Mono's Marshal.SizeOf/OffsetOf give them */
 _Static_assert(sizeof(typeVOpt_SystemEnvironment) == 12, "Env");
 _Static_assert(sizeof(typeVOpt_Window) == 32, "Window");
 _Static_assert(sizeof(typeVOpt_Scan) == 68 && offsetof(typeVOpt_Scan, Extensions) == 32
@@ -314,7 +314,6 @@ _Static_assert(sizeof(typeAuto_Options) == 136, "Auto");
 _Static_assert(sizeof(typeAll_Options) == 40, "All");
 
 /* exports of libVetConf.so (src/VetConf.cs, src/ReferenceDisk.cs) */
-void FixStartUpCommand(char **startUpCommand);
 void SetVetOptions(typeVet_Options *p);
 void SetResidentOptions(typeResident_Options *p);
 void SetAlertingOptions(typeAlerting_Options *p);
@@ -326,29 +325,17 @@ typeAlerting_Options *GetAlertingOptions(uint32_t configType);
 typeSetup_Options *GetSetupOptions(uint32_t configType);
 typeAuto_Options *GetAutoOptions(uint32_t configType);
 typeAll_Options *GetAllOptions(uint32_t configType);
-BOOL Compare_VetOptions(const typeVet_Options *a, const typeVet_Options *b);
-BOOL Compare_ResidentOptions(const typeResident_Options *a, const typeResident_Options *b);
-BOOL Compare_AlertingOptions(const typeAlerting_Options *a, const typeAlerting_Options *b);
-BOOL Compare_SetupOptions(const typeSetup_Options *a, const typeSetup_Options *b);
-BOOL Compare_AutoOptions(const typeAuto_Options *a, const typeAuto_Options *b);
-BOOL Compare_AllOptions(const typeAll_Options *a, const typeAll_Options *b);
 void Destroy_VetOptions(typeVet_Options *p);
 void Destroy_ResidentOptions(typeResident_Options *p);
 void Destroy_AlertingOptions(typeAlerting_Options *p);
 void Destroy_SetupOptions(typeSetup_Options *p);
 void Destroy_AutoOptions(typeAuto_Options *p);
-void Destroy_AllOptions(typeAll_Options *p);
 BOOL Copy_VetOptions(typeVet_Options *dest, const typeVet_Options *src);
 BOOL Copy_ResidentOptions(typeResident_Options *dest, const typeResident_Options *src);
 BOOL Copy_AlertingOptions(typeAlerting_Options *dest, const typeAlerting_Options *src);
 BOOL Copy_SetupOptions(typeSetup_Options *dest, const typeSetup_Options *src);
 BOOL Copy_AutoOptions(typeAuto_Options *dest, const typeAuto_Options *src);
-BOOL Copy_AllOptions(typeAll_Options *dest, const typeAll_Options *src);
 typeVet_Options *AllocVetOptions(void);
-typeAlerting_Options *AllocAlertingOptions(void);
-typeResident_Options *AllocResidentOptions(void);
-typeSetup_Options *AllocSetupOptions(void);
-typeAuto_Options *AllocAutoOptions(void);
 BOOL UpdateSystem(typeAll_Options *allOptions, typeAll_Options *oldOptions, BOOL bForce,
 	uint32_t hWndParent, const char *pszGroupName);
 uint32_t GetWinId(void);
@@ -356,7 +343,6 @@ BOOL IsOSLikeWindows95(uint32_t osId);
 BOOL IsOSLikeWindowsNT(uint32_t osId);
 BOOL ProgramManagerIF(void);
 BOOL FormatDiskette(uint32_t hWnd, char **drive, uint32_t fmtOptions);
-BOOL writeReferenceDisk(uint32_t hWnd, char **pDestDir, char **pVetDir, char **buffUserID);
 BOOL CopyVETFile(const char *nameFile, const char *pathSource, const char *nameDest, const char *pathTarget);
 BOOL ObtainVETPath(char *pathVet, uint32_t lenPath);
 int32_t NET_VsioOpenDrive(const char *drive, void **vsio, const char *pEnginePath);
