@@ -1,15 +1,18 @@
 /*
  * VetScan.c - stand-in for VetScan.dll, the anti-virus scanning engine of VetGUI (imports in src/VetScan.cs
- * and src/Job.cs), built into libVetScan.so. Written from the callers (shared design note vetscan.md).
+ * and src/Job.cs), built into libVetScan.so. Written from the callers.
  *
  * - The engine's folder is $VETSCAN_HOME, else the folder of libVetScan.so. Its signature data file
  *   vetsig.dat (stubs/data/vetsig.dat) gives the data version, date and signatures; without it the
- *   scanner does not start and ExamineUpdate answers OOD_ZERO_DAT.
+ *   scanner does not start and ExamineUpdate answers OOD_ZERO_DAT. Data older than Report.numObsoleteDays
+ *   days is out of date: the GUI's ShowOutOfDate warns once when the main window starts, unless
+ *   Report.bSuppressOutOfDate is set.
  * - The option blocks are the ones libVetConf.so serves (GetAllOptions(0)), so engine and GUI share them.
  * - Command line: paths and /AllLocalDisks, /Display=Full|None|Progress|Notify|Hidden, /Exit, /? or /Help,
  *   /Log=<file>, /NoLog, /SysClean=<ini>, /NoCancel, /MaxFiles=<n>.
  * - Scans run on a worker thread, detect the files the signatures describe (the EICAR test file) and report
- *   through the callbacks the GUI registered with InitVetScan.
+ *   through the callbacks the GUI registered with InitVetScan; report lines go on in batches, no faster than the
+ *   window shows them, so it stays responsive.
  * - Boot-sector templates: the engine's folder keeps DBS<nn>.TPL, the boot sector of drive nn (0 is A:) as it
  *   was recorded; the drives are the folders of stubs/drives.h, the fixed ones those libkernel32.so calls fixed.
  */
@@ -80,7 +83,6 @@ typedef void (*procEnumFloppySize)(void *ctx, const char *name, uint32_t code);
 typedef struct Job {
 	char **paths;
 	int nPaths, capPaths;
-	BOOL bPathsAdded;		/* AddPathToJob was used: a DDE client may add more */
 	BOOL bScanAllLocalDisks, bPrintHelp, bExit, bAllowCancellation, bWriteLog, bDisplaySet;
 	uint32_t DisplayLevel;
 	int MaxFiles;
@@ -107,6 +109,8 @@ static BOOL scanning, bWorker;
 static volatile BOOL bAbort, bUserAbort;
 static pthread_t worker;
 static pthread_t uiThread;		/* the thread that began the scan: P, the progress window's */
+static clockid_t uiClock;		/* its CPU-time clock, when bUiClock */
+static BOOL bUiClock;
 static unsigned long uiCalls;		/* its IsScanning calls: P, one per WM_OUTPUTTEXT handled */
 static Job *ownedJobs;			/* jobs given to BeginJob/ScanPathArray, freed by FreeVetScan */
 static uint8_t returnCode;
@@ -121,6 +125,7 @@ static int nSigs;
 
 BOOL IsScanning(void);
 void SetLogPath(const char *path);
+uint32_t ExamineUpdate(void);
 
 /* ---- helpers ---- */
 
@@ -449,6 +454,9 @@ uint32_t DecideRunMode(const char *cmdLine, BOOL bCheckDate)
 	freeJob(job);
 	if (!bCheckDate)
 		return mode == RunGui ? RunGuiScanOff : RunExit;
+	/* the program starts its main window: the warning about out-of-date data, once */
+	if (mode == RunGui && cb.ShowOutOfDate && ExamineUpdate() == OOD_OBSELETE)
+		cb.ShowOutOfDate(OOD_OBSELETE);
 	return mode;
 }
 
@@ -474,7 +482,6 @@ void AddPathToJob(Job *job, const char *path)
 		return;
 	pthread_mutex_lock(&lock);
 	addPath(job, path);
-	job->bPathsAdded = TRUE;
 	pthread_mutex_unlock(&lock);
 }
 
@@ -511,22 +518,72 @@ typedef struct {
 	unsigned long scanned, infected, noAccess;
 	dev_t rootDev;			/* /AllLocalDisks stays on this file system */
 	BOOL oneFileSystem;
-	struct timespec lastStatus;
+	struct timespec lastStatus, lastReport;
+	char *batch;			/* report lines not passed on yet */
+	size_t batchLen, batchCap, batchLines;
 } Scan;
 
-/* one report line to the report window (GUI) or the progress log (P), and to the log file */
+#define BATCH_LINES 200		/* a window shows a batch of report lines in well under a second */
+
+/* TRUE when forced or 200 ms after the time kept in *last, which then becomes now */
+static BOOL due(struct timespec *last, BOOL force)
+{
+	struct timespec now;
+	clock_gettime(CLOCK_MONOTONIC, &now);
+	if (!force && (now.tv_sec - last->tv_sec) * 1000 + (now.tv_nsec - last->tv_nsec) / 1000000 < 200)
+		return FALSE;
+	*last = now;
+	return TRUE;
+}
+
+/* the window's thread (the one that began the scan) is still at work: it ran for more than half of 10 ms */
+static BOOL windowBusy(void)
+{
+	struct timespec a, b;
+	if (!bUiClock || clock_gettime(uiClock, &a) != 0)
+		return FALSE;
+	usleep(10000);
+	return clock_gettime(uiClock, &b) == 0 && (b.tv_sec - a.tv_sec) * 1000000000L + b.tv_nsec - a.tv_nsec > 5000000L;
+}
+
+/*
+ * The batched report lines to the report window (GUI) or the progress log (P): every 200 ms or BATCH_LINES
+ * lines. Its text box takes about a millisecond a line, so while the window is still showing the last batch the
+ * scan waits: the window keeps up and handles Stop between batches.
+ */
+static void flushReport(Scan *s, BOOL force)
+{
+	void (*output)(const char *) = s->mode == RunGui ? cb.OutputToReport
+		: s->mode == RunProgress ? cb.OutputToLogDisplay : NULL;
+	if (!s->batchLen || !(force || s->batchLines >= BATCH_LINES || due(&s->lastReport, FALSE)))
+		return;
+	while (output && !force && !bAbort && windowBusy())
+		;
+	due(&s->lastReport, TRUE);
+	if (output)
+		output(s->batch);
+	s->batchLen = s->batchLines = 0;
+}
+
+/* one report line to the batch and to the log file */
 static void reportLine(Scan *s, const char *fmt, ...)
 {
 	char line[4400];
+	size_t n;
 	va_list ap;
 	va_start(ap, fmt);
 	vsnprintf(line, sizeof line - 2, fmt, ap);
 	va_end(ap);
 	strcat(line, "\r\n");
-	if (s->mode == RunGui && cb.OutputToReport)
-		cb.OutputToReport(line);
-	else if (s->mode == RunProgress && cb.OutputToLogDisplay)
-		cb.OutputToLogDisplay(line);
+	n = strlen(line);
+	if (s->batchLen + n >= s->batchCap) {
+		s->batchCap = 2 * (s->batchLen + n + 1);
+		s->batch = realloc(s->batch, s->batchCap);
+	}
+	memcpy(s->batch + s->batchLen, line, n + 1);
+	s->batchLen += n;
+	s->batchLines++;
+	flushReport(s, FALSE);
 	if (s->log && !s->logFull) {
 		if (s->job->bLimitLog && s->job->maxLogSize && ftell(s->log) + strlen(line) > s->job->maxLogSize)
 			s->logFull = TRUE;
@@ -537,14 +594,9 @@ static void reportLine(Scan *s, const char *fmt, ...)
 
 static void statusBar(Scan *s, const char *file, BOOL force)
 {
-	struct timespec now;
 	char text[64];
-	if (s->mode != RunGui || !cb.UpdateStatusBar)
+	if (s->mode != RunGui || !cb.UpdateStatusBar || !due(&s->lastStatus, force))
 		return;
-	clock_gettime(CLOCK_MONOTONIC, &now);
-	if (!force && (now.tv_sec - s->lastStatus.tv_sec) * 1000 + (now.tv_nsec - s->lastStatus.tv_nsec) / 1000000 < 200)
-		return;
-	s->lastStatus = now;
 	if (file)
 		cb.UpdateStatusBar(file, 0, 0);
 	snprintf(text, sizeof text, "Scanned: %lu", s->scanned);
@@ -641,6 +693,7 @@ static void scanFile(Scan *s, const char *path)
 		s->infected++;
 		addReturnCode(VRC_FILE_VIRUS);
 		reportLine(s, "%s  infected: %s", path, virus);
+		flushReport(s, TRUE);
 		alertUser(s);
 	}
 	else if (s->job->ReportType == VET_Report_All)
@@ -708,13 +761,11 @@ static char *nextPath(Scan *s, int *next)
 {
 	char *path = NULL;
 	for (;;) {
-		BOOL added;
 		pthread_mutex_lock(&lock);
 		if (*next < s->job->nPaths)
 			path = dupstr(s->job->paths[(*next)++]);
-		added = s->job->bPathsAdded;
 		pthread_mutex_unlock(&lock);
-		if (path || bAbort || s->mode != RunProgress || !added || !cb.WaitForMorePaths || !cb.WaitForMorePaths())
+		if (path || bAbort || s->mode != RunProgress || !cb.WaitForMorePaths || !cb.WaitForMorePaths())
 			return path;
 	}
 }
@@ -772,6 +823,8 @@ static void *scanThread(void *arg)
 	aborted = bAbort;
 	if (aborted)
 		reportLine(&s, "Scan aborted by user");
+	flushReport(&s, TRUE);
+	free(s.batch);
 	if (aborted && bUserAbort)
 		addReturnCode(VRC_USER_QUIT);
 	if (s.log) {
@@ -821,6 +874,7 @@ static BOOL startJob(Job *job)
 	scanning = TRUE;
 	bAbort = bUserAbort = FALSE;
 	uiThread = pthread_self();
+	bUiClock = pthread_getcpuclockid(uiThread, &uiClock) == 0;
 	pthread_mutex_unlock(&lock);
 	if (bWorker)
 		pthread_join(worker, NULL);
@@ -947,13 +1001,19 @@ void Shutdown_File_Scanner(void)
 	pthread_mutex_unlock(&lock);
 }
 
+/* no data, or data more than Report.numObsoleteDays days old while the reminder is on, or current */
 uint32_t ExamineUpdate(void)
 {
-	return dataLoaded ? OOD_NONE : OOD_ZERO_DAT;
-}
-
-uint32_t OutOfDate(const char *date)
-{
+	const typeVOpt_Report *report = &GetGlobalVetOptions()->vet->Report;
+	struct tm tm;
+	if (!dataLoaded)
+		return OOD_ZERO_DAT;
+	memset(&tm, 0, sizeof tm);
+	tm.tm_year = dataYear - 1900;
+	tm.tm_mon = dataMonth - 1;
+	tm.tm_mday = dataDay;
+	if (!report->bSuppressOutOfDate && (time(NULL) - timegm(&tm)) / 86400 > report->numObsoleteDays)
+		return OOD_OBSELETE;
 	return OOD_NONE;
 }
 
@@ -1117,11 +1177,12 @@ void PrintCmdHelp(void)
 		cb.OutputToReport(help);
 }
 
+/* this engine has no system cleaning: the log says that none was carried out */
 void ForceSysClean(const char *iniFile, const char *logFile)
 {
 	FILE *f = logFile ? fopen(logFile, "a") : NULL;
 	if (f) {
-		fprintf(f, "System clean (%s): nothing to clean\r\n", iniFile ? iniFile : "");
+		fprintf(f, "System clean (%s): not carried out, the engine has no system cleaning\r\n", iniFile ? iniFile : "");
 		fclose(f);
 	}
 }
@@ -1150,11 +1211,6 @@ BOOL getStatusISafeIfClient(uint32_t *pState)
 uint32_t GetProductId(void)
 {
 	return 2;	/* not the plain product (1): the About box runs its licence check */
-}
-
-const char *GetProductShortName(void)
-{
-	return "Vet";
 }
 
 /* whether kernel32 (libkernel32.so beside this library) calls drive n, 'a' + n, fixed */
@@ -1268,11 +1324,6 @@ void enumFloppySize(void *ctx, procEnumFloppySize proc)
 		proc(ctx, sizes[i].name, sizes[i].code);
 }
 
-int RecordTemplates(int driveNo)
-{
-	return 0;
-}
-
 /* records the boot sector of each fixed drive as its template; FALSE when there is none or one fails */
 BOOL RecordSystemTemplates(void *hWnd)
 {
@@ -1299,13 +1350,4 @@ BOOL RecordSystemTemplates(void *hWnd)
 void ReBoot(void *hWnd)
 {
 	/* never reboots */
-}
-
-void SetHwndFrame(void *hwnd)
-{
-}
-
-void *GetHWndVetScanner(void)
-{
-	return NULL;
 }
