@@ -104,8 +104,7 @@ namespace VetGUI.Tests
 			string confDir = Path.Combine(folder, "conf");
 			Directory.CreateDirectory(confDir);
 			// the shipped data may be older than the reminder allows: no out-of-date warning at start
-			File.WriteAllText(Path.Combine(confDir, "vetconf.ini"), "Vet.Report.bSuppressOutOfDate=1
-");
+			File.WriteAllText(Path.Combine(confDir, "vetconf.ini"), "Vet.Report.bSuppressOutOfDate=1\n");
 			int rc = Ui.RunProgram("/Display=Full /Exit /NoLog \"" + folder + "\"", new Dictionary<string, string> { { "VETCONF_DIR", confDir } });
 			Assert.Equal((int)VetScan.typeRC.VRC_FILE_VIRUS, rc);
 		}
