@@ -1571,8 +1571,8 @@ namespace VetGUI
 			
 			menuToolsAutoDownload.Enabled = vetOptions.Report.bEnableActive;
 
-			// Only a nonzero EnableConsole value read as uint counts as a master. A missing key,
-			// another value type or any exception removes the master items.
+			// Only a nonzero EnableConsole value read as int (a REG_DWORD) counts as a master. A
+			// missing key, another value type or any exception removes the master items.
 			bool bSystemHasMaster = false;
 			RegistryKey key = Registry.LocalMachine;
 			try
@@ -1581,8 +1581,8 @@ namespace VetGUI
 				if (key != null)
 				{
 					object o = key.GetValue("EnableConsole");
-					if (o is uint)
-						bSystemHasMaster = ((uint)key.GetValue("EnableConsole")) != 0;
+					if (o is int)
+						bSystemHasMaster = ((int)key.GetValue("EnableConsole")) != 0;
 				}
 			}
 			catch
