@@ -333,9 +333,9 @@ namespace VetGUI
 		{
 			if (job != null)
 			{
-				// Start from the current position so the all-local-disks branch, which never
-				// advances it, still publishes a value.
-				this.scanPos = position;
+				// Start from the current position, capped at numScan, so the all-local-disks branch,
+				// which never advances it, still publishes a value.
+				this.scanPos = this.position>numScan ? numScan : this.position;
 
 				String szScanningStatus;
 				// With a known file count only individual files advance the counter, otherwise
