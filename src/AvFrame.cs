@@ -2315,6 +2315,9 @@ namespace VetGUI
 			changePassword.Password = Password.GetPassword();;
 			changePassword.ShowDialog(this);
 			changePassword.Dispose();
+			// An empty new password switches protection off in the options; the window follows them.
+			AvRegistry.OptionsPassword = VetConf.getVetOptions().Window.bOptionsPassword;
+			menuOptionsPasswordProtectedOptions.Checked = AvRegistry.OptionsPassword;
 		}
 
 		private void ToolsAutoDownload_Clicked(object sender, EventArgs e)
