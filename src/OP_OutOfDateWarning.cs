@@ -186,13 +186,8 @@ namespace VetGUI
             // change. Example: saved false with reminder checked gives false == true, so no
             // change.
             bool bRet=(vio.Report.bSuppressOutOfDate==this.radioDisplayReminder.Checked);
-
-            // With the reminder chosen, bDownloadOOD is left as it was, so it is not compared.
-            if (!this.radioDisplayReminder.Checked)
-            {
-                bRet|=(vio.Report.bDownloadOOD!=this.radioUpdateAutomatically.Checked);
-
-            }
+            bRet|=(vio.Report.bDownloadOOD!=this.radioUpdateAutomatically.Checked);
+            bRet|=(vio.Report.bDisplayOOD!=this.radioDisplayReminder.Checked);
 
             return bRet;
         }
@@ -204,12 +199,11 @@ namespace VetGUI
         {
 
             // Reminder maps to suppress false. Do nothing and update automatically both suppress,
-            // and bDownloadOOD tells them apart.
+            // and bDownloadOOD tells them apart; bDisplayOOD is the reminder, as Configure
+            // (ScheduleOptions.commitChanges) stores them.
             vo.Report.bSuppressOutOfDate=!this.radioDisplayReminder.Checked;
-            if (!this.radioDisplayReminder.Checked)
-            {
-                vo.Report.bDownloadOOD=this.radioUpdateAutomatically.Checked;
-            }
+            vo.Report.bDownloadOOD=this.radioUpdateAutomatically.Checked;
+            vo.Report.bDisplayOOD=this.radioDisplayReminder.Checked;
             // hasChanges compares the controls with the stored options, not with vo, so this flag
             // reflects the difference from what is saved.
             vo.Report.bChanged=hasChanges();
