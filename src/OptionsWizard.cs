@@ -928,7 +928,9 @@ namespace VetGUI
 			OptionsBundle bundle = OWP_ConfirmConfig.getOptionsBundle ();
 			for (int i = 0; i < panels.Length; i++)
 			{
-				((IOptionPane)panels [i]).modifyOptions (bundle);
+				// Only the pages Finish commits; a disabled page was never loaded.
+				if (panels [i].Enabled)
+					((IOptionPane)panels [i]).modifyOptions (bundle);
 			}
 
 			confirmConfig.composeConfigurationText (bundle);
