@@ -141,11 +141,6 @@ namespace VetGUI
 			return new ArrayList(exclusions.Items);
 		}
 
-		public override bool verifyInteractive()
-		{
-			return true;
-		}
-
 		/// <summary>
 		/// True when the items, in order and content, differ from the stored list.
 		/// </summary>
