@@ -185,3 +185,69 @@ namespace VetGUI.Tests
 		}
 	}
 }
+
+namespace VetGUI.Tests
+{
+	/// <summary>
+	/// Mono takes the store of LocalMachine from MONO_REGISTRY_PATH (else /etc/mono/registry) at the
+	/// first use of the registry and keeps it: it is set, as the tests load, to a private folder
+	/// removed at exit, so the keys the tests write (and their child processes read) stay off the
+	/// machine's store.
+	/// </summary>
+	public static class PrivateRegistry
+	{
+		public static readonly string Folder = Path.Combine(Path.GetTempPath(), "vetgui-registry-" + Guid.NewGuid().ToString("N"));
+
+		[System.Runtime.CompilerServices.ModuleInitializer]
+		internal static void Use()
+		{
+			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Folder);
+			AppDomain.CurrentDomain.ProcessExit += delegate
+			{
+				if (Directory.Exists(Folder))
+					Directory.Delete(Folder, true);
+			};
+		}
+	}
+
+	/// <summary>The dialogs the program opens itself, from its menus and buttons.</summary>
+	public static class WhenShown
+	{
+		/// <summary>Runs steps on each form of type T once it shows, every 100 ms until disposed.</summary>
+		public static System.Windows.Forms.Timer Run<T>(Action<T> steps) where T : Form
+		{
+			List<Form> seen = new List<Form>();
+			System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer();
+			watch.Interval = 100;
+			watch.Tick += delegate
+			{
+				foreach (Form f in new ArrayList(Application.OpenForms))
+					if (f is T && f.Visible && !seen.Contains(f))
+					{
+						seen.Add(f);
+						steps((T)f);
+					}
+			};
+			watch.Start();
+			return watch;
+		}
+	}
+
+	public static class Menus
+	{
+		/// <summary>The item of the window's menu with the texts given, as the menu shows them.</summary>
+		public static MenuItem Item(Form window, string menu, string item)
+		{
+			foreach (MenuItem m in window.Menu.MenuItems)
+				foreach (MenuItem i in m.MenuItems)
+					if (m.Text == menu && i.Text == item)
+						return i;
+			return null;
+		}
+	}
+}
+
+namespace System.Runtime.CompilerServices
+{
+	internal sealed class ModuleInitializerAttribute : Attribute { }
+}
