@@ -59,7 +59,6 @@ namespace VetGUI
 		/// </summary>
 		public int FailureCount
 		{
-			get { return myFailureCount; }
 			set { myFailureCount = value; }
 		}
 
