@@ -1571,8 +1571,8 @@ namespace VetGUI
 			
 			menuToolsAutoDownload.Enabled = vetOptions.Report.bEnableActive;
 
-			// Only a nonzero EnableConsole value read as uint counts as a master. A missing key,
-			// another value type or any exception removes the master items.
+			// Only a nonzero EnableConsole value read as int (a REG_DWORD) counts as a master. A
+			// missing key, another value type or any exception removes the master items.
 			bool bSystemHasMaster = false;
 			RegistryKey key = Registry.LocalMachine;
 			try
@@ -1581,8 +1581,8 @@ namespace VetGUI
 				if (key != null)
 				{
 					object o = key.GetValue("EnableConsole");
-					if (o is uint)
-						bSystemHasMaster = ((uint)key.GetValue("EnableConsole")) != 0;
+					if (o is int)
+						bSystemHasMaster = ((int)key.GetValue("EnableConsole")) != 0;
 				}
 			}
 			catch
@@ -2315,6 +2315,9 @@ namespace VetGUI
 			changePassword.Password = Password.GetPassword();;
 			changePassword.ShowDialog(this);
 			changePassword.Dispose();
+			// An empty new password switches protection off in the options; the window follows them.
+			AvRegistry.OptionsPassword = VetConf.getVetOptions().Window.bOptionsPassword;
+			menuOptionsPasswordProtectedOptions.Checked = AvRegistry.OptionsPassword;
 		}
 
 		private void ToolsAutoDownload_Clicked(object sender, EventArgs e)
