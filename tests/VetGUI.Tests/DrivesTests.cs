@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -80,22 +79,9 @@ namespace VetGUI.Tests
 		/// </summary>
 		private void Do(Action step, List<string> said)
 		{
-			List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
-			using (Timer timer = new Timer())
-			{
-				timer.Interval = 100;
-				timer.Tick += delegate
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-						if (f.Visible && !seen.Contains(f))
-						{
-							seen.Add(f);
-							f.BeginInvoke((Action)delegate { Handle(f, said); });
-						}
-				};
-				timer.Start();
+			List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+			using (WhenShown.Run<Form>(f => { if (!before.Contains(f)) f.BeginInvoke((Action)delegate { Handle(f, said); }); }))
 				step();
-			}
 		}
 
 		private void Handle(Form f, List<string> said)
@@ -126,8 +112,7 @@ namespace VetGUI.Tests
 			}
 			else if (!(f is ProgressBarDialog))
 			{
-				// Mono's message box paints its text (MessageBox.MessageBoxForm.msgbox_text): no label holds it
-				said.Add(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string);
+				said.Add(Ui.Text(f));
 				f.Close();
 			}
 		}

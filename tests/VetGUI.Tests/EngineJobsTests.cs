@@ -167,7 +167,7 @@ namespace VetGUI.Tests
 			string log = Path.Combine(dir, "autodown.txt");
 			Ui.WithMainWindow(true, delegate(AvFrame frame)
 			{
-				MenuItem autoDownload = frame.Menu.MenuItems[4].MenuItems.Cast<MenuItem>().Single(m => m.Text == "&Automatic Download");
+				MenuItem autoDownload = Menus.Item(frame, "&Tools", "&Automatic Download");
 				Assert.True(autoDownload.Enabled);
 				// the download tool writes its log in the engine's folder
 				Environment.SetEnvironmentVariable("VETSCAN_HOME", dir);

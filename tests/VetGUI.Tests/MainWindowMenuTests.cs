@@ -17,9 +17,6 @@ namespace VetGUI.Tests
 		private readonly VetConf.typeVet_Options oldVet = VetConf.getVetOptions();
 
 		[DllImport("libc")] private static extern int chmod(string path, int mode);
-		[DllImport("libc")] private static extern int dup(int fd);
-		[DllImport("libc")] private static extern int dup2(int fd, int fd2);
-		[DllImport("libc")] private static extern int close(int fd);
 
 		public override void Dispose()
 		{
@@ -50,8 +47,7 @@ namespace VetGUI.Tests
 
 		// The master installation (src/AvFrame.cs:1576): its key, EnableConsole a DWORD, and its
 		// folder, whose setup.inf names the setup program, here a script that notes its arguments.
-		// AutoDown.exe's stand-in prints its arguments: this process's output goes to a file
-		// while the item starts it.
+		// AutoDown.exe's stand-in logs its arguments in autodown.txt in the engine's folder.
 		[Fact]
 		public void MasterItemsStartTheMasterSetupAndAutoDownload()
 		{
@@ -60,7 +56,8 @@ namespace VetGUI.Tests
 			File.WriteAllText(master + "setup.inf", "[Setup]\nSetup for Win32=setup32.exe\n");
 			File.WriteAllText(master + "setup32.exe", "#!/bin/sh\necho \"$*\" > \"$0.args\"\n");
 			chmod(master + "setup32.exe", Convert.ToInt32("755", 8));
-			string output = Path.Combine(confDir, "output.txt");
+			string output = Path.Combine(confDir, "autodown.txt");
+			string oldHome = Environment.GetEnvironmentVariable("VETSCAN_HOME");
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\EvbeRex\Anti-Virus\Master"))
 			{
 				key.SetValue("EnableConsole", 1, RegistryValueKind.DWord);
@@ -71,27 +68,18 @@ namespace VetGUI.Tests
 				Ui.WithMainWindow(true, delegate(AvFrame frame)
 				{
 					Menus.Item(frame, "&Options", "&Master Options Wizard...").PerformClick();
-					int stdout = dup(1);
-					using (FileStream file = File.Create(output))
-						dup2((int)file.SafeFileHandle.DangerousGetHandle(), 1);
-					try
-					{
-						Menus.Item(frame, "&Tools", "&Master Automatic Download").PerformClick();
-					}
-					finally
-					{
-						dup2(stdout, 1);
-						close(stdout);
-					}
+					Environment.SetEnvironmentVariable("VETSCAN_HOME", confDir);
+					Menus.Item(frame, "&Tools", "&Master Automatic Download").PerformClick();
 				});
 			}
 			finally
 			{
+				Environment.SetEnvironmentVariable("VETSCAN_HOME", oldHome);
 				Registry.LocalMachine.DeleteSubKeyTree(@"Software\EvbeRex");
 			}
 
 			Assert.Equal("/master\n", File.ReadAllText(master + "setup32.exe.args"));
-			Assert.True(Ui.WaitFor(() => File.ReadAllText(output).Contains("arguments: /masterpath=" + master + "\n"), 10000), File.ReadAllText(output));
+			Assert.True(Ui.WaitFor(() => File.Exists(output) && File.ReadAllText(output).Contains("arguments: /masterpath=" + master + "\n"), 10000));
 		}
 
 		// With protection on, Options asks for the password: a wrong entry is refused, the right

@@ -76,10 +76,14 @@ namespace VetGUI.Tests
 			return closer;
 		}
 
-		/// <summary>The texts of a window's labels, as a message box shows its message.</summary>
+		/// <summary>
+		/// The texts of a window's labels and text boxes; for Mono's message box, which paints its text
+		/// (MessageBoxForm.msgbox_text), that text.
+		/// </summary>
 		public static string Text(Control parent)
 		{
-			string text = "";
+			System.Reflection.FieldInfo message = parent.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			string text = message == null ? "" : (string)message.GetValue(parent) + "\n";
 			foreach (Control c in parent.Controls)
 				text += (c is Label || c is TextBoxBase ? c.Text + "\n" : "") + Text(c);
 			return text;
