@@ -18,9 +18,6 @@
 #include <sys/stat.h>
 #include <unistd.h>
 #include "vetoptions.h"
-
-#define TRUE 1
-#define FALSE 0
 #include "drives.h"
 
 /* field descriptions: how each block is copied, freed and stored */

@@ -32,9 +32,6 @@
 #include <time.h>
 #include <unistd.h>
 #include "vetoptions.h"
-
-#define TRUE 1
-#define FALSE 0
 #include "drives.h"
 
 /* typeRunMode, typeOOD, typeRC, typeDisplayOptions (src/VetScan.cs, src/Job.cs) */

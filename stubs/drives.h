@@ -1,10 +1,10 @@
 /*
- * drives.h - the drive model of the VetConf and VetScan stand-ins (stubs/VetConf.c, stubs/VetScan.c): a folder
- * stands for each drive. "X:\rest" is $VETCONF_DRIVES/x/rest (without VETCONF_DRIVES the path as given, relative
- * to the working directory); any other path, such as a mount-point root /media/disk, is its own folder. The root
- * "/" is drive C:, so its folder is $VETCONF_DRIVES/c. A drive's boot sector is the file BOOTSECT.BIN in its
- * folder and its master boot record MBR.BIN: without the file the sector is blank (zeros ending in 55 AA); a file
- * shorter than a sector can't be read.
+ * drives.h - the drive model of the VetConf, VetScan and kernel32 stand-ins (stubs/VetConf.c, VetScan.c,
+ * kernel32.c): a folder stands for each drive. "X:\rest" is $VETCONF_DRIVES/x/rest (without VETCONF_DRIVES the
+ * path as given, relative to the working directory); any other path, such as a mount-point root /media/disk, is
+ * its own folder. The root "/" is drive C:, so its folder is $VETCONF_DRIVES/c. A drive's boot sector is the file
+ * BOOTSECT.BIN in its folder and its master boot record MBR.BIN: without the file the sector is blank (zeros
+ * ending in 55 AA); a file shorter than a sector can't be read.
  */
 #include <errno.h>
 #include <stdint.h>
@@ -31,7 +31,7 @@ static void drive_path(const char *in, char *out, size_t len)
 }
 
 /* the 512-byte sector <dir>/<name>; FALSE when it can't be read */
-static BOOL read_sector(const char *dir, const char *name, uint8_t *sector)
+static inline BOOL read_sector(const char *dir, const char *name, uint8_t *sector)
 {
 	char path[4200];
 	FILE *fp;

@@ -5,7 +5,7 @@
  * DDE client, the shell extension, that hands it paths), and the file calls ReferenceDisk
  * uses to write ID.TXT.  Drive-letter paths ("X:\...") are not Linux roots: they are reported as no root
  * directory, except C:, which is "/"; CreateFile maps them the way the VetConf stand-in does
- * ($VETCONF_DRIVES/<x>/...).  Disks mounted under /media/ and /run/media/ are removable.
+ * (stubs/drives.h: $VETCONF_DRIVES/<x>/...).  Disks mounted under /media/ and /run/media/ are removable.
  */
 #include <ctype.h>
 #include <dirent.h>
@@ -22,6 +22,7 @@
 #include <sys/stat.h>
 #include <sys/time.h>
 #include <unistd.h>
+#include "drives.h"
 
 #define DRIVE_UNKNOWN		0
 #define DRIVE_NO_ROOT_DIR	1
@@ -53,24 +54,6 @@ static void unix_path(const char *p, char *out, size_t n)
 	for (i = 0; p[i] != '\0' && i + 1 < n; i++)
 		out[i] = p[i] == '\\' ? '/' : p[i];
 	out[i] = '\0';
-}
-
-/* Drive letters as the VetConf stand-in maps them: X:\rest -> $VETCONF_DRIVES/x/rest. */
-static void mapped_path(const char *p, char *out, size_t n)
-{
-	const char *drives = getenv("VETCONF_DRIVES");
-
-	if (has_drive_letter(p) && drives != NULL && drives[0] != '\0')
-	{
-		const char *r = p + 2;
-		int k = snprintf(out, n, "%s/%c/", drives, tolower((unsigned char)p[0]));
-		while (*r == '\\' || *r == '/')
-			r++;
-		if (k > 0 && (size_t)k < n)
-			unix_path(r, out + k, n - k);
-	}
-	else
-		unix_path(p, out, n);
 }
 
 /* Path for the volume calls: a drive letter stands for the root, trailing separators go (except for "/"). */
@@ -498,7 +481,7 @@ uint32_t CreateFile(const char *name, uint32_t access, uint32_t share, uint32_t 
 	case 5: oflags |= O_TRUNC; break;		/* TRUNCATE_EXISTING */
 	default: return INVALID_HANDLE;
 	}
-	mapped_path(name, path, sizeof path);
+	drive_path(name, path, sizeof path);
 	fd = open(path, oflags, 0644);
 	return fd < 0 ? INVALID_HANDLE : (uint32_t)fd;
 }

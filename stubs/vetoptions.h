@@ -11,6 +11,8 @@
 #include <stdint.h>
 
 typedef int32_t BOOL;
+#define TRUE 1
+#define FALSE 0
 
 /* enums of src/VetConf.cs */
 enum { CONFIG_INCOMPLETE = 0, CONFIG_COMPLETE_SILENTLY, CONFIG_DISPLAY_MESSAGE, CONFIG_PROMPT_RESTART,
