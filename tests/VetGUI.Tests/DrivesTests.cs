@@ -154,7 +154,7 @@ namespace VetGUI.Tests
 		public void MainWindowBrowsesAndScansASecondDisk()
 		{
 			Mount();
-			File.WriteAllText(Path.Combine(disk, "eicar.com"), "X5O!P%@AP[4\\PZX54(P^)7CC)7}$" + "EICAR-STANDARD-ANTIVIRUS-" + "TEST-FILE!$H+H*\r\n");
+			File.WriteAllText(Path.Combine(disk, "eicar.com"), Ui.TestVirus);
 			Ui.WithMainWindow(true, delegate(AvFrame frame)
 			{
 				Browser browser = Ui.Find<Browser>(frame);

@@ -22,7 +22,7 @@ namespace VetGUI.Tests
 		{
 			Directory.CreateDirectory(folder);
 			File.WriteAllText(Path.Combine(folder, "clean.txt"), "nothing to see\r\n");
-			File.WriteAllText(Path.Combine(folder, "eicar.com"), "X5O!P%@AP[4\\PZX54(P^)7CC)7}$" + "EICAR-STANDARD-ANTIVIRUS-" + "TEST-FILE!$H+H*\r\n");
+			File.WriteAllText(Path.Combine(folder, "eicar.com"), Ui.TestVirus);
 		}
 
 		public void Dispose()

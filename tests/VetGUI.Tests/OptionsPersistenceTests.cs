@@ -27,7 +27,7 @@ namespace VetGUI.Tests
 			string folder = Path.Combine(confDir, "folder");
 			Directory.CreateDirectory(folder);
 			foreach (string name in new string[] { "added.zz9", "removed.com" })
-				File.WriteAllText(Path.Combine(folder, name), "X5O!P%@AP[4\\PZX54(P^)7CC)7}$" + "EICAR-STANDARD-ANTIVIRUS-" + "TEST-FILE!$H+H*\r\n");
+				File.WriteAllText(Path.Combine(folder, name), Ui.TestVirus);
 			using (Form form = new Form())
 			{
 				OP_ScanFileTypes pane = new OP_ScanFileTypes();

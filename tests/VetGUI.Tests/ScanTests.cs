@@ -23,7 +23,7 @@ namespace VetGUI.Tests
 			Directory.CreateDirectory(Path.Combine(folder, "sub"));
 			File.WriteAllText(Path.Combine(folder, "clean.txt"), "nothing to see\r\n");
 			testFile = Path.Combine(folder, "sub", "eicar.com");
-			File.WriteAllText(testFile, "X5O!P%@AP[4\\PZX54(P^)7CC)7}$" + "EICAR-STANDARD-ANTIVIRUS-" + "TEST-FILE!$H+H*\r\n");
+			File.WriteAllText(testFile, Ui.TestVirus);
 		}
 
 		public void Dispose()

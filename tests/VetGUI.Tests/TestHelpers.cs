@@ -17,6 +17,9 @@ namespace VetGUI.Tests
 	/// </summary>
 	public static class Ui
 	{
+		/// <summary>The standard anti-virus test file, written at run time (split, so this source is no such file).</summary>
+		public const string TestVirus = "X5O!P%@AP[4\\PZX54(P^)7CC)7}$" + "EICAR-STANDARD-ANTIVIRUS-" + "TEST-FILE!$H+H*\r\n";
+
 		/// <summary>
 		/// Runs body on a thread of its own (AvFrame names its thread, which can be done once per
 		/// thread) and throws what it threw.
