@@ -25,7 +25,7 @@ namespace VetGUI
 		public struct		WindowPlacement {
 				/// <summary>
 				/// Must hold the structure's byte size before GetWindowPlacement or
-				/// SetWindowPlacement use it; the placement code here never sets it.
+				/// SetWindowPlacement use it.
 				/// </summary>
 				public int	length;
 				public int	flags;
@@ -218,6 +218,7 @@ namespace VetGUI
 		/// </summary>
 		public static void ApplyWindowPlacement(AvFrame avFrame, ProcessWindowStyle windowStyle) {
 			// Use the current value of the windowPlacement and set the window placement
+			windowPlacement.length = 44; // sizeof(WindowPlacement)
 			windowPlacement.showCmd = TranslateWindowPlacement(windowStyle);
 
 			AvRegistry.SetWindowPlacement(avFrame.Handle, ref windowPlacement);
@@ -255,6 +256,7 @@ namespace VetGUI
 		/// </summary>
 		public static void CaptureWindowPlacement(AvFrame avFrame) {
 			// Capture current placement of the window into windowPlacement
+			windowPlacement.length = 44; // sizeof(WindowPlacement)
 			GetWindowPlacement(avFrame.Handle, ref windowPlacement);
 
 			// Set WindowMaximized and showCmd based on the FormWindowState
@@ -304,8 +306,8 @@ namespace VetGUI
 		/// Normal/noniconized size of the form
 		/// </summary>
 		public static Rectangle NormalPosition {
-			get     { return AvRegistry.windowPlacement.normalPosition; }
-			set     { AvRegistry.windowPlacement.normalPosition = value; }
+			get     { Rectangle r = AvRegistry.windowPlacement.normalPosition; return Rectangle.FromLTRB(r.X, r.Y, r.Width, r.Height); }
+			set     { AvRegistry.windowPlacement.normalPosition = new Rectangle(value.Left, value.Top, value.Right, value.Bottom); }
 		}
 
 		/// <summary>
