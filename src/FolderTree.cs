@@ -315,6 +315,10 @@ namespace VetGUI
 			{
 				return null;
 			}
+			catch (UnauthorizedAccessException)
+			{
+				return null;
+			}
 		}
 
 		// Called *after* 'e.Node' has been expanded; i.e. it's children are shown.
