@@ -15,9 +15,9 @@ namespace VetGUI
             public IntPtr hIcon;
             public int iIcon;
             public uint dwAttributes;
-            [MarshalAs(UnmanagedType.LPStr)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
             public string szDisplayName;
-            [MarshalAs(UnmanagedType.LPStr)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
             public string szTypeName;
 
             // Summarize required flags into a single method.
@@ -121,6 +121,9 @@ namespace VetGUI
             uint cbfileInfo,
 	        ShFileInfo.Flags uFlags
             );
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
 		private static Image folderImageLarge;
         private static Image folderImageSmall;
@@ -333,8 +336,6 @@ namespace VetGUI
         public static DateTime FileDateAndTime(FileSystemInfo fileSystemInfo)
         {
             DateTime dt= fileSystemInfo.LastWriteTime;
-            if (!TimeZone.CurrentTimeZone.IsDaylightSavingTime(dt))
-                dt = dt.AddHours(1.0);
             return dt;
         }
 
@@ -480,11 +481,19 @@ namespace VetGUI
             int cbFileInfo = Marshal.SizeOf(shf);
             // The icon is looked up with the UseFileAttributes flag, so the shell works from the
             // path and the attribute value passed here rather than opening the file. The handle in
-            // hIcon is wrapped as is by Icon.FromHandle.
+            // hIcon is copied into an owned Icon and then released.
             FileList.SHGetFileInfo(path, 0x0100, out shf, (uint)cbFileInfo, ShFileInfo.FlagSettings(isLarge));
 
             // Convert handle of icon to Icon object.
-            Icon icon = Icon.FromHandle(shf.hIcon);
+            Icon icon;
+            try
+            {
+                icon = (Icon)Icon.FromHandle(shf.hIcon).Clone();
+            }
+            finally
+            {
+                DestroyIcon(shf.hIcon);
+            }
             return icon;
         }
 

@@ -3,10 +3,10 @@
  * icon when all icons are shown.  As on Windows with SHGFI_USEFILEATTRIBUTES, the icon comes from the file's
  * name, not its contents: the desktop's file-type table (shared-mime-info globs2) gives the type, the type gives
  * an icon name, and the icon theme (Adwaita, then hicolor) gives a 16 or 32 pixel PNG.  The icon handle is what
- * Mono takes for one: a libgdiplus bitmap (loaded by System.Drawing, already in the process).  Icons are kept
- * per name and size and handed out again; Mono's Icon.FromHandle does not free them.  No icon: hIcon NULL.
- * The structure follows the C# declaration (src/List.cs): icon handle, icon index, attributes, then two string
- * pointers, 32 bytes.
+ * Mono takes for one: a libgdiplus bitmap (loaded by System.Drawing, already in the process).  Icons are loaded
+ * once per name and size; each call hands out a copy, which the caller releases with DestroyIcon (user32).
+ * No icon: hIcon NULL.  The structure is SHFILEINFOA: icon handle, icon index, attributes, display name and
+ * type name; the names are left empty.
  */
 #define _GNU_SOURCE	/* FNM_CASEFOLD */
 #include <dlfcn.h>
@@ -26,14 +26,15 @@ typedef struct
 	void *hIcon;
 	int32_t iIcon;
 	uint32_t dwAttributes;
-	char *szDisplayName;	/* freed by the marshaller when set: left NULL */
-	char *szTypeName;
+	char szDisplayName[260];
+	char szTypeName[80];
 } SHFI32;
 
 typedef int (*from_file_fn)(const uint16_t *name, void **bitmap);
 typedef int (*get_size_fn)(void *image, uint32_t *v);
 typedef int (*clone_area_fn)(int x, int y, int w, int h, int format, void *src, void **dst);
 typedef int (*dispose_fn)(void *image);
+typedef int (*clone_fn)(void *image, void **clone);
 
 static const char *const themes[] = { "Adwaita", "hicolor" };
 
@@ -242,6 +243,8 @@ int SHGetFileInfo(const char *path, uint32_t attrs, SHFI32 *psfi, uint32_t cb, i
 	char name[128];
 	int size = (flags & SHGFI_SMALLICON) ? 16 : 32;
 	void *icon;
+	void *gdip;
+	clone_fn clone;
 
 	if (psfi == NULL || path == NULL)
 		return 0;
@@ -273,8 +276,14 @@ int SHGetFileInfo(const char *path, uint32_t attrs, SHFI32 *psfi, uint32_t cb, i
 	}
 	if (icon == NULL)
 		icon = icon_for("application-x-generic", size);
+	/* the caller owns and releases what it gets, as on Windows: a copy of the loaded icon */
+	if (icon != NULL && ((gdip = dlopen("libgdiplus.so.0", RTLD_NOW | RTLD_NOLOAD)) != NULL
+		|| (gdip = dlopen("libgdiplus.so", RTLD_NOW | RTLD_NOLOAD)) != NULL))
+	{
+		if ((clone = (clone_fn)dlsym(gdip, "GdipCloneImage")) == NULL || clone(icon, &psfi->hIcon) != 0)
+			psfi->hIcon = NULL;
+		dlclose(gdip);
+	}
 	pthread_mutex_unlock(&iconLock);
-
-	psfi->hIcon = icon;
-	return icon != NULL;
+	return psfi->hIcon != NULL;
 }

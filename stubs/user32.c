@@ -4,7 +4,8 @@
  * handles, so the message goes into Mono's own WinForms queue (System.Windows.Forms.XplatUI.PostMessage) through
  * the runtime's embedding API, and reaches the control's WndProc on the UI thread.  The window-manager calls
  * (system menu, window placement, redraw lock), the DDE lParam helpers, SendMessage (used for DDE only) and
- * MessageBeep are plain stand-ins: a Mono window has no Win32 system menu or placement to read.
+ * MessageBeep are plain stand-ins: a Mono window has no Win32 system menu or placement to read.  DestroyIcon
+ * releases an icon that Shell32's SHGetFileInfo handed out: a libgdiplus bitmap.
  */
 #include <dlfcn.h>
 #include <pthread.h>
@@ -148,6 +149,22 @@ int GetWindowPlacement(void *hwnd, void *wp)
 int SetWindowPlacement(void *hwnd, const void *wp)
 {
 	return 1;
+}
+
+int DestroyIcon(void *icon)
+{
+	void *gdip = dlopen("libgdiplus.so.0", RTLD_NOW | RTLD_NOLOAD);
+	int (*dispose)(void *image);
+	int done;
+
+	if (gdip == NULL)
+		gdip = dlopen("libgdiplus.so", RTLD_NOW | RTLD_NOLOAD);
+	if (icon == NULL || gdip == NULL)
+		return 0;
+	dispose = (int (*)(void *))dlsym(gdip, "GdipDisposeImage");
+	done = dispose != NULL && dispose(icon) == 0;
+	dlclose(gdip);
+	return done;
 }
 
 int MessageBeep(uint32_t type)
