@@ -759,6 +759,7 @@ namespace VetGUI
 			else
 				this.minutes.Text = "" + tm_min;
 			this.am.Checked = tm_is_am;
+			this.pm.Checked = !tm_is_am;
 
 			if (this.useCustomCommand.Checked) 
 			{
