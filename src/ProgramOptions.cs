@@ -234,7 +234,7 @@ namespace VetGUI
         	// ProgramOptions
         	// 
         	resources.ApplyResources(this, "$this");
-        	this.AcceptButton = this.cancelButton;
+        	this.AcceptButton = this.okButton;
         	this.CancelButton = this.cancelButton;
         	this.Controls.Add(this.okButton);
         	this.Controls.Add(this.cancelButton);
