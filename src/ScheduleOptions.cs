@@ -1454,6 +1454,7 @@ namespace VetGUI
 			}
 
 			am.Checked = ampm;
+			pm.Checked = !ampm;
 
 			return true;
 		}
