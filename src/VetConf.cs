@@ -757,7 +757,7 @@ namespace VetGUI
       ArrayList array = new ArrayList();
       // test null pointer
       // memory allocated before, inside the dll
-      if (pmsz.ToInt32() == (int)0)
+      if (pmsz == IntPtr.Zero)
         return array;
 
       string theString = "";
