@@ -26,13 +26,17 @@ namespace VetGUI
 
 			// The first translation gives the language and code page of the string table.
 			string subBlock;
+			// The value lies inside info, which stays pinned until it is read.
 			unsafe
 			{
-				short* translation;
-				uint len;
-				if (!VetVersion.VerQueryValue(info, "\\VarFileInfo\\Translation", out translation, out len) || len < 4)
-					return null;
-				subBlock = String.Format("\\StringFileInfo\\{0:X4}{1:X4}\\FileVersion", (ushort)translation[0], (ushort)translation[1]);
+				fixed (byte* pinned = info)
+				{
+					short* translation;
+					uint len;
+					if (!VetVersion.VerQueryValue(info, "\\VarFileInfo\\Translation", out translation, out len) || len < 4)
+						return null;
+					subBlock = String.Format("\\StringFileInfo\\{0:X4}{1:X4}\\FileVersion", (ushort)translation[0], (ushort)translation[1]);
+				}
 			}
 
 			string version;

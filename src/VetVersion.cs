@@ -28,8 +28,8 @@ namespace VetGUI
 			out uint len);
 
 		/// <summary>
-		/// String wrapper over the IntPtr overload. The value is read as ANSI, and the returned
-		/// pointer refers into pBlock, so pBlock must still be held when it is read.
+		/// String wrapper over the IntPtr overload. The value is read with the same character set
+		/// as the call, and the returned pointer refers into pBlock, so pBlock is pinned until it is read.
 		/// </summary>
 		public static bool VerQueryValue(
 			byte[] pBlock,
@@ -39,9 +39,17 @@ namespace VetGUI
 		{
 				
 			IntPtr val;
-			bool ret = VerQueryValue(pBlock, pSubBlock, out val, out len);
-			pValue =  Marshal.PtrToStringAnsi(val);
-			return ret;
+			GCHandle hBlock = GCHandle.Alloc(pBlock, GCHandleType.Pinned);
+			try
+			{
+				bool ret = VerQueryValue(pBlock, pSubBlock, out val, out len);
+				pValue =  Marshal.PtrToStringAuto(val);
+				return ret;
+			}
+			finally
+			{
+				hBlock.Free();
+			}
 		}
 
 	}
