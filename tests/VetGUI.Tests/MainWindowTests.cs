@@ -60,7 +60,9 @@ namespace VetGUI.Tests
 				TreeNode drive = browser.FolderTree.Root.Nodes[0];
 				Assert.Equal("/", drive.Text);
 				Assert.Same(drive, browser.FolderTree.SelectedNode);
-				Assert.Contains(browser.FileList.Items.Cast<ListViewItem>(), item => item.Text == "tmp");
+				ListViewItem tmp = browser.FileList.Items.Cast<ListViewItem>().Single(item => item.Text == "tmp");
+				// the Modified column: the folder's own time
+				Assert.Equal(((FileSystemInfo)tmp.Tag).LastWriteTime.ToString(), tmp.SubItems[3].Text);
 			});
 		}
 

@@ -7,7 +7,7 @@ namespace VetGUI.Tests
 {
 	/// <summary>
 	/// Options > Program: OK commits the change made on the tab shown and keeps what the tabs never
-	/// shown hold in the stored options. Saves go to a private VETCONF_DIR.
+	/// shown hold in the stored options; a time is stored as typed. Saves go to a private VETCONF_DIR.
 	/// </summary>
 	public class ProgramOptionsTests : PrivateOptionsFolder
 	{
@@ -19,8 +19,11 @@ namespace VetGUI.Tests
 			base.Dispose();
 		}
 
-		[Fact]
-		public void OkCommitsTheShownTabAndKeepsTheOthers()
+		// Enter in the dialog is OK.
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void OkCommitsTheShownTabAndKeepsTheOthers(bool pressEnter)
 		{
 			VetConf.typeVet_Options vo = VetConf.getVetOptions();
 			vo.Report.nameLog = Path.Combine(confDir, "kept.log");
@@ -36,7 +39,12 @@ namespace VetGUI.Tests
 				po.BeginInvoke((Action)delegate
 				{
 					heuristic.Checked = !vo.Scan.bHeuristicScan;
-					ok.PerformClick();
+					// the key as it reaches the focused box: a key-down of Enter
+					Message enter = Message.Create(heuristic.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+					if (pressEnter)
+						heuristic.PreProcessMessage(ref enter);
+					else
+						ok.PerformClick();
 				});
 			};
 			po.ShowDialog();
@@ -46,6 +54,33 @@ namespace VetGUI.Tests
 			VetConf.typeVet_Options after = VetConf.getVetOptions();
 			Assert.Equal(!vo.Scan.bHeuristicScan, after.Scan.bHeuristicScan);
 			Assert.Equal(vo.Report.nameLog, after.Report.nameLog);
+		}
+
+		// 18:30 typed while AM is selected is stored as 6:30 PM: in Options > Scheduled Scan and in
+		// Reporting > Configure (the download time).
+		[Theory]
+		[InlineData(typeof(ProgramOptions))]
+		[InlineData(typeof(ScheduleOptions))]
+		public void AfternoonHourTypedWithAmSelectedIsStoredAsAfternoon(Type dialog)
+		{
+			Form form = (Form)Activator.CreateInstance(dialog);
+			ScheduleOptions configure = form as ScheduleOptions;
+			if (configure != null)
+				configure.SetCurrentValues();
+			Ui.ShowDialog(form, delegate
+			{
+				TabControl tabs = Ui.Find<TabControl>(form);
+				if (tabs != null)
+					tabs.SelectedTab = (TabPage)Ui.Find<OP_ScheduledScan>(form).Parent;
+				Ui.Find<RadioButton>(form, "am").Checked = true;
+				Ui.Find<TextBox>(form, "hours").Text = "18";
+				Ui.Find<TextBox>(form, "minutes").Text = "30";
+				Ui.Find<Button>(form, "okButton").PerformClick();
+			});
+			form.Dispose();
+
+			VetConf.typeVet_Options after = VetConf.getVetOptions();
+			Assert.Equal(18u * 60 + 30, configure != null ? after.Report.dwTimeOfDay : after.ScheduledScan.dwTimeOfDay);
 		}
 	}
 }
