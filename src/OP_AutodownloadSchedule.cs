@@ -706,7 +706,7 @@ namespace VetGUI
       // so it is the value used when the text does not parse.
       uint hoursValue = OptionPane.safeParse(hours.Text, 25);
       uint minutesValue = OptionPane.safeParse(minutes.Text, 61);
-      bool pmValue = am.Checked;
+      bool amValue = am.Checked;
       if(hoursValue > 24)
       {
         Beep.MessageBeep(Beep.MessageBeepType.Hand);        
@@ -737,16 +737,16 @@ namespace VetGUI
         minutes.Focus();
         return false;
       }
-      // Hour 0 is shown as 12, with the am button set through pmValue.
+      // Hour 0 is shown as 12, with the am button set through amValue.
       if(hoursValue == 0)            // midnight in 24-hour time
       {
         hoursValue = 12;
-        pmValue = true;
+        amValue = true;
       }
       else if((hoursValue > 12) && (hoursValue <= 24))   // convert from 24-hour time
       {
         hoursValue -= 12;
-        pmValue = false;
+        amValue = false;
       }
       // The fields are rewritten in normalised 12-hour form before the day check, so they stay
       // rewritten even if that check fails.
@@ -755,8 +755,8 @@ namespace VetGUI
         minutes.Text = "0" + minutesValue;
       else
         minutes.Text = "" + minutesValue;
-      pm.Checked = !pmValue;
-      am.Checked = pmValue;
+      pm.Checked = !amValue;
+      am.Checked = amValue;
       // The weekday check applies only in weekday mode; in interval mode any set of days passes.
       if(onTheseDays.Checked && !(sat.Checked || fri.Checked || thur.Checked || wed.Checked || tue.Checked || mon.Checked || sun.Checked ))
       {
