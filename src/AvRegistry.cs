@@ -41,7 +41,7 @@ namespace VetGUI
 
 		// Constants used in Win32 API calls
 
-		private const uint	HKEY_LOCAL_MACHINE = (uint)0x80000002;
+		private const uint	HKEY_LOCAL_MACHINE = 0x80000002;
 
 		private const int	KEY_QUERY_VALUE	= 0x00000001;
 		/// <summary>
