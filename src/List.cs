@@ -335,8 +335,7 @@ namespace VetGUI
 
         public static DateTime FileDateAndTime(FileSystemInfo fileSystemInfo)
         {
-            DateTime dt= fileSystemInfo.LastWriteTime;
-            return dt;
+            return fileSystemInfo.LastWriteTime;
         }
 
         /// <summary>

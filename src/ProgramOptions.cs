@@ -324,13 +324,11 @@ namespace VetGUI
 		private IOptionPane getPane(int index)
 		{
 			TabPage tabPg = tabControl1.TabPages[index];
-			IOptionPane pane;
 			// This returns the page's first control as a pane, or null if the page has no
 			// controls.
 			foreach( IOptionPane child in tabPg.Controls )
 			{
-				pane = child;
-				return pane;
+				return child;
 			}
 			return null;
 		}

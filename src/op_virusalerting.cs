@@ -134,9 +134,7 @@ namespace VetGUI
 		public override bool hasChanges()
 		{
 			VetConf.typeAlerting_Options opts = VetConf.getAlertingOptions();
-			bool result = (opts.bResidentMessage != checkDisplayWhenVirusFound.Checked);
-
-			return result; // If true, it has changed
+			return (opts.bResidentMessage != checkDisplayWhenVirusFound.Checked); // If true, it has changed
 		}
 
 		public override bool modifyOptions(OptionsBundle ob)
