@@ -2428,7 +2428,7 @@ namespace VetGUI
 			{
 				bool iAmSelected = (selected == listviewMenuGroup[i]);
 				listviewMenuGroup[i].Checked           = iAmSelected;
-				toolBar.Buttons[5 + i].Pushed = iAmSelected;
+				toolBar.Buttons[ixTBButtonViewLargeIcons + i].Pushed = iAmSelected;
 			}
 		}
 
