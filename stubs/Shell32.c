@@ -172,10 +172,17 @@ static int search_icon(const char *dir, void *ctx)
 	return 0;
 }
 
+/* libgdiplus as System.Drawing has loaded it (dlclose when done); NULL when it has not started GDI+ */
+static void *gdiplus(void)
+{
+	void *gdip = dlopen("libgdiplus.so.0", RTLD_NOW | RTLD_NOLOAD);
+	return gdip != NULL ? gdip : dlopen("libgdiplus.so", RTLD_NOW | RTLD_NOLOAD);
+}
+
 /* Loads a PNG as a 32-bit ARGB libgdiplus bitmap of exactly size x size pixels. */
 static void *load_bitmap(const char *file, int size)
 {
-	void *gdip = dlopen("libgdiplus.so.0", RTLD_NOW | RTLD_NOLOAD);
+	void *gdip = gdiplus();
 	from_file_fn fromFile;
 	get_size_fn width, height;
 	clone_area_fn cloneArea;
@@ -186,9 +193,7 @@ static void *load_bitmap(const char *file, int size)
 	size_t i;
 
 	if (gdip == NULL)
-		gdip = dlopen("libgdiplus.so", RTLD_NOW | RTLD_NOLOAD);
-	if (gdip == NULL)
-		return NULL;	/* System.Drawing has not started GDI+: no icons */
+		return NULL;	/* no icons */
 	fromFile = (from_file_fn)dlsym(gdip, "GdipCreateBitmapFromFile");
 	width = (get_size_fn)dlsym(gdip, "GdipGetImageWidth");
 	height = (get_size_fn)dlsym(gdip, "GdipGetImageHeight");
@@ -277,8 +282,7 @@ int SHGetFileInfo(const char *path, uint32_t attrs, SHFI32 *psfi, uint32_t cb, i
 	if (icon == NULL)
 		icon = icon_for("application-x-generic", size);
 	/* the caller owns and releases what it gets, as on Windows: a copy of the loaded icon */
-	if (icon != NULL && ((gdip = dlopen("libgdiplus.so.0", RTLD_NOW | RTLD_NOLOAD)) != NULL
-		|| (gdip = dlopen("libgdiplus.so", RTLD_NOW | RTLD_NOLOAD)) != NULL))
+	if (icon != NULL && (gdip = gdiplus()) != NULL)
 	{
 		if ((clone = (clone_fn)dlsym(gdip, "GdipCloneImage")) == NULL || clone(icon, &psfi->hIcon) != 0)
 			psfi->hIcon = NULL;
