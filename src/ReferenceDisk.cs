@@ -613,8 +613,8 @@ namespace VetGUI
 								  string vetDir,
 								  string buffUserID)
 		{
-			// Success starts false and only the DBS write can make it true, so the ID file and the
-			// file copies depend on a readable fixed-drive boot sector.
+			// Each pass of the loop below starts with success true, so without a readable
+			// fixed-drive boot sector the ID file and the file copies are still written.
 			bool	success = false;
 			Cursor	prevCursor = Cursor.Current;
 
@@ -707,6 +707,7 @@ namespace VetGUI
 			while(fRepeat == true)
 			{		
 				progress = 0;
+				success = true;
 				// Invoke runs the update on the thread that owns this form, and it runs the
 				// delegate directly when the caller already is that thread.
 				this.Invoke( upd, new object[2]{pbd, progress});

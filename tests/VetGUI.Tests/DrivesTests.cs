@@ -172,21 +172,29 @@ namespace VetGUI.Tests
 		}
 
 		// Tools > Reference Disk, OK: the disk is emptied, then given C:'s boot-sector templates, ID.TXT and
-		// the engine's rescue files.
-		[Fact]
-		public void ReferenceDiskIsWrittenOntoAMountedDisk()
+		// the engine's rescue files; when C:'s boot sector can't be read, the disk still gets all but the templates.
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void ReferenceDiskIsWrittenOntoAMountedDisk(bool bootSectorReadable)
 		{
 			Mount();
 			File.WriteAllText(Path.Combine(disk, "old.txt"), "formatted away");
 			File.WriteAllBytes(Path.Combine(confDir, "c", "MBR.BIN"), Sector(3));
+			if (!bootSectorReadable)
+				File.WriteAllBytes(bootSector, new byte[10]);
 			List<string> said = new List<string>();
 			Ui.WithMainWindow(true, frame => Tools(frame, 1, said));
 
 			Assert.Equal(new[] { "Floppy " + mountPoint }, said);
-			Assert.Equal(new[] { "BOOT.DAT", "DBS02.TPL", "ID.TXT", "MBR80.TPL", "README.TXT", "RESCUE.EXE" },
+			string[] templates = bootSectorReadable ? new[] { "DBS02.TPL", "MBR80.TPL" } : new string[0];
+			Assert.Equal(new[] { "BOOT.DAT", "ID.TXT", "README.TXT", "RESCUE.EXE" }.Concat(templates).OrderBy(n => n, StringComparer.Ordinal),
 				Directory.GetFiles(disk).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
-			Assert.Equal(Sector(1), File.ReadAllBytes(Path.Combine(disk, "DBS02.TPL")));
-			Assert.Equal(Sector(3), File.ReadAllBytes(Path.Combine(disk, "MBR80.TPL")));
+			if (bootSectorReadable)
+			{
+				Assert.Equal(Sector(1), File.ReadAllBytes(Path.Combine(disk, "DBS02.TPL")));
+				Assert.Equal(Sector(3), File.ReadAllBytes(Path.Combine(disk, "MBR80.TPL")));
+			}
 			Assert.Contains(NetVetMessage.GetMessageText("IDS_REFDISK_CREATED"), File.ReadAllText(Path.Combine(disk, "ID.TXT")));
 			Assert.Equal(File.ReadAllText(Path.Combine(Ui.BinFolder, "RESCUE.TXT")), File.ReadAllText(Path.Combine(disk, "README.TXT")));
 		}
