@@ -1990,14 +1990,15 @@ namespace VetGUI
 
 	    /// <summary>
 	    /// The command comes from the registered open command for text files, split around %1. For
-	    /// example, "C:\Ed\ed.exe" %1 /x gives the program C:\Ed\ed.exe and the arguments
-	    /// lpFileName + " /x". With no %1, the whole value is the program and the file is its only
-	    /// argument.
+	    /// example, "C:\Ed\ed.exe" "%1" /x gives the program C:\Ed\ed.exe and the arguments
+	    /// " \"" + lpFileName + "\" /x". With no %1, the whole value is the program and the file is its
+	    /// only argument.
 	    /// </summary>
 	    private void DisplayLogFile(string lpFileName)
 		{
 			String cmdtemplate = null;
 			String fileParam = "";
+			String leadParam = "";
 
 			RegistryKey editorKey = Registry.ClassesRoot;
 			
@@ -2019,16 +2020,20 @@ namespace VetGUI
 					}
 					cmdtemplate = Environment.ExpandEnvironmentVariables(cmdtemplate);
 					
-					// A leading quote is stripped together with everything from the last quote
-					// onward. This leaves the bare program path that Process.Start expects.
+					// A quoted program path ends at the next quote. The bare path is what
+					// Process.Start expects; with %1, the text after it goes before the file name.
 					if (cmdtemplate[0] == '"')
 					{
 						int closingQuote;
-						for (closingQuote = cmdtemplate.Length - 1; closingQuote >= 0; --closingQuote)
+						for (closingQuote = 1; closingQuote < cmdtemplate.Length; ++closingQuote)
 							if (cmdtemplate[closingQuote] == '"')
 								break;
-						if (closingQuote > 0)
+						if (closingQuote < cmdtemplate.Length)
+						{
+							if (i != -1)
+								leadParam = cmdtemplate.Substring(closingQuote + 1);
 							cmdtemplate = cmdtemplate.Substring(1, closingQuote - 1);
+						}
 					}
 				}
 				else
@@ -2040,7 +2045,7 @@ namespace VetGUI
 			
 			try
 			{
-				Process.Start(cmdtemplate, lpFileName + fileParam);
+				Process.Start(cmdtemplate, leadParam + lpFileName + fileParam);
 			}
 			catch (Exception)
 			{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -9,8 +10,9 @@ using Xunit;
 namespace VetGUI.Tests
 {
 	/// <summary>
-	/// Items of the main window's Options and Tools menus: the master installation's programs and
-	/// the options password. The options, the password and the registry keys are put back.
+	/// Items of the main window's View, Options and Tools menus: a log in the registered text editor,
+	/// the master installation's programs and the options password. The options, the password and
+	/// the registry keys are put back.
 	/// </summary>
 	public class MainWindowMenuTests : PrivateOptionsFolder
 	{
@@ -80,6 +82,30 @@ namespace VetGUI.Tests
 
 			Assert.Equal("/master\n", File.ReadAllText(master + "setup32.exe.args"));
 			Assert.True(Ui.WaitFor(() => File.Exists(output) && File.ReadAllText(output).Contains("arguments: /masterpath=" + master + "\n"), 10000));
+		}
+
+		// View > Log Files: the log opens in the editor registered for text files, here a script that
+		// notes its arguments, under a command that quotes both the program and the file.
+		[Fact]
+		public void LogOpensInTheRegisteredTextEditor()
+		{
+			string editor = Path.Combine(confDir, "editor");
+			File.WriteAllText(editor, "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"$0.args\"\n");
+			chmod(editor, Convert.ToInt32("755", 8));
+			using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(@"txtfile\shell\open\command"))
+				key.SetValue("", "\"" + editor + "\" \"%1\"");
+			try
+			{
+				Ui.WithMainWindow(true, frame => Menus.Item(frame, "&View", "Log &Files").MenuItems.Cast<MenuItem>()
+					.Single(m => m.Text == "&Real-time Protection Log").PerformClick());
+			}
+			finally
+			{
+				Registry.ClassesRoot.DeleteSubKeyTree("txtfile");
+			}
+
+			Assert.True(Ui.WaitFor(() => File.Exists(editor + ".args") && File.ReadAllText(editor + ".args").EndsWith("\n"), 10000));
+			Assert.Equal(VetScan.GetVetPath() + "vetmon.txt\n", File.ReadAllText(editor + ".args"));
 		}
 
 		// With protection on, Options asks for the password: a wrong entry is refused, the right
