@@ -134,7 +134,7 @@ namespace VetGUI
 		private static extern bool EnableMenuItem(IntPtr hmenu, uint npos, uint wflags);
 
 		private const uint MF_GRAYED    = 1;
-		private const uint MF_ENABLED   = 2;
+		private const uint MF_ENABLED   = 0;
 		private const uint SC_CLOSE     = 0xF060;
 
 		// Windows 95 (one thread at a time) and Windows 98 (one app at a time) 
