@@ -508,6 +508,10 @@ namespace VetGUI
 			// Success stays true when formatting is not chosen, so the copy still goes ahead.
 			bool success = true;
 
+			// Without a removable drive nothing is selected to write to, and the dialog stays open.
+			if (drive.SelectedItem == null)
+				return;
+
 			/* get the full name of the current drive */
 			string currentDrive = ((DriveInfo)drive.SelectedItem).Drive;
 

@@ -171,6 +171,21 @@ namespace VetGUI.Tests
 			});
 		}
 
+		// Without a removable drive, OK leaves the Reference Disk dialog open.
+		[Fact]
+		public void ReferenceDiskWithoutADriveStaysOpenOnOk()
+		{
+			Ui.Run(delegate()
+			{
+				using (ReferenceDisk rd = new ReferenceDisk())
+				{
+					rd.Show();
+					Ui.Find<Button>(rd, "okButton").PerformClick();
+					Assert.True(rd.Visible);
+				}
+			});
+		}
+
 		// Tools > Reference Disk, OK: the disk is emptied, then given C:'s boot-sector templates, ID.TXT and
 		// the engine's rescue files; when C:'s boot sector can't be read, the disk still gets all but the templates.
 		[Theory]
